@@ -107,7 +107,7 @@ namespace Inspect_Model
         static public bool bIsWriteXml = false;
         static public string sSplitFlag = "#";
         static public int nEvaDegree = 9;
-        static private enumUnit unit = enumUnit.millimeter;
+        static private enumUnit unit = enumUnit.mm;
         static public double MToInch = 25.4;
 
         static public CItemPnt CurrrentPnt = new CItemPnt();
@@ -143,7 +143,7 @@ namespace Inspect_Model
 			{ 
 				if(!IsReadShowNumber)
 				{
-					if(value==enumUnit.millimeter)
+					if(value==enumUnit.mm)
 						ShowNumber = "0.000"; 
 					else if(value==enumUnit.inch)
 						ShowNumber = "0.0000";
@@ -318,7 +318,7 @@ namespace Inspect_Model
             double dValue = 0.0;
             switch (Unit)
             {
-                case enumUnit.millimeter:
+                case enumUnit.mm:
                     dValue = value;
                     break;
                 case enumUnit.inch:
@@ -333,7 +333,7 @@ namespace Inspect_Model
             double dValue = 0.0;
             switch (Unit)
             {
-                case enumUnit.millimeter:
+                case enumUnit.mm:
                     dValue = value;
                     break;
                 case enumUnit.inch:
@@ -350,7 +350,7 @@ namespace Inspect_Model
             double value1 = 0.0;
             switch (funit)
             {
-                case enumUnit.millimeter:
+                case enumUnit.mm:
                     value1 = value;
                     break;
                 case enumUnit.inch:
@@ -360,7 +360,7 @@ namespace Inspect_Model
             double value2 = 0.0;
             switch (tunit)
             {
-                case enumUnit.millimeter:
+                case enumUnit.mm:
                     value2 = value1;
                     break;
                 case enumUnit.inch:

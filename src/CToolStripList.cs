@@ -118,7 +118,7 @@ namespace Inspect_Model
         /// </summary>
         public CToolStripBase Find(Inspect_Model.enumToolStripType toolType)
         {
-            if (toolType == Inspect_Model.enumToolStripType.null_optype) return null;
+            if (toolType == Inspect_Model.enumToolStripType.Nu) return null;
             CToolStripBase cTool = null;
             for(int i=this.Count-1; i>=0; i--)
             {
