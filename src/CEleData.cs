@@ -137,21 +137,23 @@ namespace Inspect_Model
                 }
                 else if (1 == nState)
                 {
-                    bIsOver = true;
                     double dDevDegree = cItems[i].T.dDev - cItems[i].T.dUp;
-                    if (Math.Abs(dDevDegree) > Math.Abs(maxFormDev))
+                    // The first excess replaces any in-tolerance grade; later ones compete by size.
+                    if (!bIsOver || Math.Abs(dDevDegree) > Math.Abs(maxFormDev))
                     {
                         maxFormDev = dDevDegree;
                     }
+                    bIsOver = true;
                 }
                 else if (-1 == nState)
                 {
-                    bIsOver = true;
                     double dDevDegree = cItems[i].T.dDev - cItems[i].T.dDn;
-                    if (Math.Abs(dDevDegree) > Math.Abs(maxFormDev))
+                    // The first excess replaces any in-tolerance grade; later ones compete by size.
+                    if (!bIsOver || Math.Abs(dDevDegree) > Math.Abs(maxFormDev))
                     {
                         maxFormDev = dDevDegree;
                     }
+                    bIsOver = true;
                 }
             }
 

@@ -161,9 +161,8 @@ namespace Inspect_Model
             cData.dBon = CPubData.TUnitToTUnit(funit, tunit, this.dBon);
             cData.dMax = CPubData.TUnitToTUnit(funit, tunit, this.dMax);
             cData.dMin = CPubData.TUnitToTUnit(funit, tunit, this.dMin);
-            // nDevDegree is converted like a length, then rounded back to int through a string
-            // parse, so any fraction the conversion yields is lost.
-            cData.nDevDegree = CPubData.ToInt(CPubData.TUnitToTUnit(funit, tunit, nDevDegree).ToString());
+            // nDevDegree is a grade, not a length, so it is copied as it is.
+            cData.nDevDegree = this.nDevDegree;
             return cData;
         }
 

@@ -230,7 +230,7 @@ namespace Inspect_Model
 
         public override COutputBasicStyle Copy()
         {
-            return new COutputStyle();
+            return new COtherStyle() { ePubSpanData_Mode = ePubSpanData_Mode };
         }
         #endregion XML序列
         protected COtherStyle(SerializationInfo info, StreamingContext context) : base(info, context)

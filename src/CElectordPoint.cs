@@ -11,7 +11,7 @@ namespace Inspect_Model
     /// 读针类型
     /// </summary>
     [Serializable]
-    public class CElectordPoint
+    public class CElectordPoint : ISerializable
     {
         public CElectordPoint()
         {

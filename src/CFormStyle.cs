@@ -136,7 +136,7 @@ namespace Inspect_Model
             this.bShowElectordLonly = cFormStyle.bShowElectordLonly;
             this.bShowMeasurePointDig = cFormStyle.bShowMeasurePointDig;
             this.bShowStateInfo = cFormStyle.bShowStateInfo;
-            cFormStyle.cHotKeys.CopyTo(cHotKeys);
+            this.cHotKeys = GetHotKeyClass(cFormStyle.cHotKeys);
             this.cToolStripList = cFormStyle.cToolStripList;
         }
         CHotKeysList GetHotKeyClass(object hotKey)

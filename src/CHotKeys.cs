@@ -162,7 +162,7 @@ namespace Inspect_Model
                     break;
                 case enumHandOperatorType.Fun_F6:
                     sFunName = "KeyFuncF6";
-                    txt = "测头1";
+                    txt = "测头2";
                     break;
                 case enumHandOperatorType.Fun_F7:
                     sFunName = "KeyFuncF7";

@@ -35,7 +35,7 @@ namespace Inspect_Model
         /// </summary>
         public string GetCmd()
         {
-            return string.Format("STR-CMD(\"MEA-PLY\",\"{0}"+CPubData.sSplitFlag+"{1:F3}}\")", eMode, dValue);
+            return string.Format("STR-CMD(\"MEA-PLY\",\"{0}"+CPubData.sSplitFlag+"{1:F3}\")", eMode, dValue);
         }
         private enum enumPlyComp_Ver
         {

@@ -28,18 +28,15 @@ namespace Inspect_Model
             this.sProName           = fullPath.Substring(fullPath.LastIndexOf('\\') + 1, len - fullPath.LastIndexOf('\\') - 1);
 
             len                     = fullPath.Length;
-            // This gives the same last segment as sProName, not the folder name.
-            this.sProFolderName     = fullPath.Substring(fullPath.LastIndexOf('\\') + 1, len - fullPath.LastIndexOf('\\') - 1);
+            this.sProFolderName     = sShowPath.Substring(sShowPath.LastIndexOf('\\') + 1);
             this.sFullPath          = fullPath;
 
             this.sProFolderPath     = sShowPath.Substring(0, sShowPath.LastIndexOf('\\'));
         }
 
-        /// <summary>
-        /// sProFolderPath is not set here, so it stays empty.
-        /// </summary>
         public CRencentWorkSpace(string ProFolderPath, string ProFolderName, string ProName)
         {
+            this.sProFolderPath     = ProFolderPath;
             this.sProFolderName     = ProFolderName;
             this.sProName           = ProName;
 

@@ -136,9 +136,7 @@ namespace Inspect_Model
             }
             else
             {
-                // sActiveSf is compared without changing its case, so only an upper-case active
-                // name can ever match.
-                sp = cSaftyPlaneList.Find(plane => (plane.sName.ToUpper() == sActiveSf));
+                sp = cSaftyPlaneList.Find(plane => (plane.sName.ToUpper() == sActiveSf.ToUpper()));
             }
             if (null == sp)
             {

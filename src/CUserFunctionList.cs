@@ -223,6 +223,8 @@ namespace Inspect_Model
             if (System.IO.File.Exists(sNewFile))
             {
                 Stream iStream = System.IO.File.Open(sNewFile, FileMode.Open);
+                eUserLevel = (enumUserLevel)_BinaryFormatter.Deserialize(iStream);
+                cFunList = (List<CFunction>)_BinaryFormatter.Deserialize(iStream);
                 iStream.Close();
                 return true;
             }

@@ -561,8 +561,7 @@ namespace Inspect_Model
 
         /// <summary>
         /// Builds one eREPORTTABLECONFIG command per setting. Multi-value settings are joined with
-        /// CPubData.sSplitFlag in the order that SetElectordByCmd splits them back. The
-        /// FIXEDPCSNAME pair is built but never added to cmds.
+        /// CPubData.sSplitFlag in the order that SetElectordByCmd splits them back.
         /// </summary>
         public int GetConfigCmd(ref CCmdSingleList cmds)
         {
@@ -629,7 +628,7 @@ namespace Inspect_Model
             sValue = string.Format("{0}", sFixedPcsName );
             cTempCmds.Add(sCmdKey);
             cTempCmds.Add(sValue);
-
+            cmds.Add(new CCmdSingleData(CodeData.eMsKey.eREPORTTABLECONFIG, cTempCmds));
             
             return 0;
         }
@@ -772,9 +771,7 @@ namespace Inspect_Model
         /// <summary>
         /// Maps a deviation dF to a grade label using the five ascending thresholds in dTLeve and
         /// the six labels in sTLeve. Example with dTLeve = {0.01, 0.02, 0.03, 0.04, 0.05}: dF 0.005
-        /// gives sTLeve[0], dF 0.025 gives sTLeve[2], dF 0.06 gives sTLeve[5]. Each stage
-        /// overwrites the previous result, so the thresholds must rise strictly for the ranges to
-        /// mean anything.
+        /// gives sTLeve[0], dF 0.025 gives sTLeve[2], dF 0.06 gives sTLeve[5].
         /// </summary>
         public string GetSpartFlag(double dF)
         {
@@ -790,7 +787,7 @@ namespace Inspect_Model
             
             if( dF < dTLeve[0] )
             {
-                sResult = sTLeve[0];
+                return sTLeve[0];
             }
             else
             {
@@ -803,12 +800,9 @@ namespace Inspect_Model
                 return sResult;
             }
 
-            // A value below dTLeve[0] fails this test and falls into the else branch, so it ends
-            // up with sTLeve[2] rather than sTLeve[0]. The earlier assignment survives only if a
-            // later stage returns first, which cannot happen at this point.
             if ( dF >= dTLeve[0]  &&  dF < dTLeve[1] )
             {
-                sResult = sTLeve[1];
+                return sTLeve[1];
             }
             else
             {
@@ -824,7 +818,7 @@ namespace Inspect_Model
             }
             if (dF >= dTLeve[1] && dF < dTLeve[2])
             {
-                sResult = sTLeve[2];
+                return sTLeve[2];
             }
             else
             {
@@ -837,7 +831,7 @@ namespace Inspect_Model
             }
             if (dF >= dTLeve[2] && dF < dTLeve[3])
             {
-                sResult = sTLeve[3];
+                return sTLeve[3];
             }
             else
             {
@@ -848,11 +842,11 @@ namespace Inspect_Model
             {
                 return sResult;
             }
-            // Values below dTLeve[3] keep whatever the earlier stages chose. Values at or above
-            // dTLeve[4] get the sixth label, sTLeve[5].
+            // Values below dTLeve[3] have returned above. Values at or above dTLeve[4] get the
+            // sixth label, sTLeve[5].
             if (dF >= dTLeve[3] && dF < dTLeve[4])
             {
-                sResult = sTLeve[4];
+                return sTLeve[4];
             }
             else if (dF >= dTLeve[4])
             {
@@ -939,14 +933,10 @@ namespace Inspect_Model
             return 0;
         }
 
-        /// <summary>
-        /// Writes to the "Envriment" section, but ReadConfigFile reads this key from "Analyze", so
-        /// a saved value is not read back from that section.
-        /// </summary>
         public int WriteConfigFile(string sFileFullPath)
         {
             CIniFile IniFile = new CIniFile(sFileFullPath);
-            string sSectionName = "Envriment";
+            string sSectionName = "Analyze";
             string sKey = "dDefaultSaftyPlaneOffset";
             IniFile.WriteIniFile(sSectionName, sKey, dDefaultSaftyPlaneOffset.ToString());
             return 0;

@@ -142,6 +142,34 @@ namespace Inspect_Model
 
         public void copyTo(ElectordMeasure electordMeasure)
         {
+            electordMeasure.sWorkpieceName = sWorkpieceName;
+            electordMeasure.sWorkpieceNo = sWorkpieceNo;
+            electordMeasure.dMaterialThickness = dMaterialThickness;
+            electordMeasure.bAutomaticAngle = bAutomaticAngle;
+            electordMeasure.bAutoAnalyse = bAutoAnalyse;
+            electordMeasure.bCoordinateAccurateEstablishCoordinate = bCoordinateAccurateEstablishCoordinate;
+            electordMeasure.bAutomaticMode = bAutomaticMode;
+            electordMeasure.bManualMode = bManualMode;
+            electordMeasure.bCoordinateMode = bCoordinateMode;
+            electordMeasure.bPickPoint = bPickPoint;
+            electordMeasure.bRibSurfaceAnalyse = bRibSurfaceAnalyse;
+            electordMeasure.cColor1 = cColor1;
+            electordMeasure.cColor2 = cColor2;
+            electordMeasure.cColor3 = cColor3;
+            electordMeasure.cColor4 = cColor4;
+            electordMeasure.cColor5 = cColor5;
+            electordMeasure.bUseColorPlane = bUseColorPlane;
+            electordMeasure.bUseColor1 = bUseColor1;
+            electordMeasure.bUseColor2 = bUseColor2;
+            electordMeasure.bUseColor3 = bUseColor3;
+            electordMeasure.bUseColor4 = bUseColor4;
+            electordMeasure.bUseColor5 = bUseColor5;
+            electordMeasure.dMeasureArea = dMeasureArea;
+            electordMeasure.dMeasureInRadius = dMeasureInRadius;
+            electordMeasure.dMeasureOutRadius = dMeasureOutRadius;
+            electordMeasure.dMeasureOffset = dMeasureOffset;
+            electordMeasure.cPcsPntList = cPcsPntList.ConvertAll(p => p.Copy());
+            electordMeasure.cMeaPntList = cMeaPntList.ConvertAll(p => p.Copy());
         }
         #endregion
 

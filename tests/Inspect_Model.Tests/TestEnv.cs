@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+using Inspect_Model;
+using Xunit;
+
+// CPubData holds program-wide state (unit, language, factory): the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class TestEnv
+{
+    /// <summary>The host program's start: language, element factory and a fresh unit.</summary>
+    public static void Start()
+    {
+        CPubData.SetCurLanguage(enumLanuage.zh_CN);
+        CPubData.cEleFactory = new CElementFactory();
+        CPubData.Unit = enumUnit.mm;
+    }
+
+    public static string NewFolder()
+    {
+        string sDir = Path.Combine(Path.GetTempPath(), "im_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(sDir);
+        return sDir;
+    }
+}
