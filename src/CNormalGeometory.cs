@@ -108,6 +108,15 @@ namespace Inspect_Model
             return true;
         }
 
+        public override bool GenOutputData(COutputData cOutData)
+        {
+            foreach (CItemTol cItem in GetAllTolItems())
+            {
+                GenOutputCellData(cOutData, cItem);
+            }
+            return true;
+        }
+
         public override List<CItemTol> GetAllTolItems()
         {
             return new List<CItemTol>() { X, Y, Z, I, J, K };
