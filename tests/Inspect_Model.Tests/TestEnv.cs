@@ -16,6 +16,24 @@ static class TestEnv
         CPubData.Unit = enumUnit.mm;
     }
 
+    /// <summary>
+    /// Runs a check in a domain based, as a host program is, on a folder path that ends with a
+    /// separator (the library appends file names to BaseDirectory).
+    /// </summary>
+    public static void RunInHostDomain(CrossAppDomainDelegate fCheck)
+    {
+        AppDomainSetup cSetup = new AppDomainSetup() { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/" };
+        AppDomain cDomain = AppDomain.CreateDomain("host", null, cSetup);
+        try
+        {
+            cDomain.DoCallBack(fCheck);
+        }
+        finally
+        {
+            AppDomain.Unload(cDomain);
+        }
+    }
+
     public static string NewFolder()
     {
         string sDir = Path.Combine(Path.GetTempPath(), "im_" + Guid.NewGuid().ToString("N"));
