@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using CodeData;
 using CoordSystem;
 using Inspect_Model;
@@ -8,15 +6,6 @@ using Xunit;
 
 public class ElementTests
 {
-    static T RoundTrip<T>(T cObj)
-    {
-        BinaryFormatter cFormatter = new BinaryFormatter();
-        MemoryStream cStream = new MemoryStream();
-        cFormatter.Serialize(cStream, cObj);
-        cStream.Position = 0;
-        return (T)cFormatter.Deserialize(cStream);
-    }
-
     static CElement Create(enumEleType eType, enumEleContructType eContruct)
     {
         return CPubData.cEleFactory.CreateElement(eType.ToString(), eContruct.ToString());
@@ -141,7 +130,7 @@ public class ElementTests
         Assert.Equal(6, cPlane.cOutputData.cItemList.Count);
         Assert.Equal(0.1, cPlane.cOutputData.cItemList[2].dUpTol);
 
-        CElement cLoaded = RoundTrip(cPlane);
+        CElement cLoaded = TestEnv.RoundTrip(cPlane);
         Assert.Equal("PLN1", cLoaded.cPara.sName);
         Assert.Equal(3, cLoaded.cData.NormGeo().Z.dActualValue);
         Assert.Equal(0.1, cLoaded.cData.NormGeo().Z.T.dUp);
@@ -149,7 +138,7 @@ public class ElementTests
         Assert.Equal("datum A", cLoaded.cNoteData.sNote);
         Assert.Same(cLoaded.cPara, cLoaded.cData.cElePara);
         Assert.Equal(6, cLoaded.cOutputData.cItemList.Count);
-        Assert.IsType<CCreateExport>(RoundTrip(CPubData.cEleFactory.CreateElement("Output", "TipInformation")).cCreateData);
+        Assert.IsType<CCreateExport>(TestEnv.RoundTrip(CPubData.cEleFactory.CreateElement("Output", "TipInformation")).cCreateData);
     }
 
     [Fact]
@@ -217,7 +206,7 @@ public class ElementTests
         CElement cCopy = Create(enumEleType.Angle, enumEleContructType.Cons);
         cAngle.CopyTo(cCopy);
         Assert.Equal(cCons.GetRelCmds(), ((CCreateCons)cCopy.cCreateData).GetRelCmds());
-        Assert.Equal(2, RoundTrip(cCons).cRelEleNames.Count);
+        Assert.Equal(2, TestEnv.RoundTrip(cCons).cRelEleNames.Count);
 
         CCreateGDT cGDT = new CCreateGDT() { sStdName = "A", eDir = enumDIR.Z_Axis, sPcsName = "A1" };
         cGDT.cTargets.Add("PLN1");
@@ -227,7 +216,7 @@ public class ElementTests
         Assert.Single(cGDTCopy.cTargets);
         Assert.Equal("A1", cGDTCopy.sPcsName);
         Assert.False(cGDT.CopyTo(new CCreateCons()));
-        CCreateGDT cGDTLoaded = RoundTrip(cGDTCopy);
+        CCreateGDT cGDTLoaded = TestEnv.RoundTrip(cGDTCopy);
         Assert.Equal("A", cGDTLoaded.sStdName);
         Assert.Equal(enumDIR.Z_Axis, cGDTLoaded.eDir);
         Assert.Equal("A1", cGDTLoaded.sPcsName);

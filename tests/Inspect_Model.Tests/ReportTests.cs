@@ -1,20 +1,9 @@
 using System.Drawing;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using Inspect_Model;
 using Xunit;
 
 public class ReportTests
 {
-    static T RoundTrip<T>(T cObj)
-    {
-        BinaryFormatter cFormatter = new BinaryFormatter();
-        MemoryStream cStream = new MemoryStream();
-        cFormatter.Serialize(cStream, cObj);
-        cStream.Position = 0;
-        return (T)cFormatter.Deserialize(cStream);
-    }
-
     [Fact]
     public void OutputData_UnitChangeConvertsLengthsOnly()
     {
@@ -35,7 +24,7 @@ public class ReportTests
 
         Assert.Equal(25.4, cCopy.cItemList[0].dActual);
         Assert.Equal("CIR1", cCopy.cTitle.sName);
-        COutputData cLoaded = RoundTrip(cOut);
+        COutputData cLoaded = TestEnv.RoundTrip(cOut);
         Assert.Equal(1, cLoaded.cItemList[0].dActual, 12);
         Assert.Equal(enumUnit.inch, cLoaded.cTitle.eUnit);
     }
@@ -56,7 +45,7 @@ public class ReportTests
         Assert.Equal(cStyle.eOutList, cTarget.eOutList);
         Assert.Equal(7, cTarget.cOutTit.RectBorCol);
         Assert.NotSame(cStyle.cOutTit, cTarget.cOutTit);
-        COutputStyle cLoaded = RoundTrip(cStyle);
+        COutputStyle cLoaded = TestEnv.RoundTrip(cStyle);
         Assert.Equal(enumSpanData_Mode.Style1, cLoaded.ePubSpanData_Mode);
         Assert.Equal(cStyle.eOutList, cLoaded.eOutList);
         Assert.Equal(7, cLoaded.cOutTit.RectBorCol);
@@ -68,7 +57,7 @@ public class ReportTests
         CInfoStyle cInfoTarget = new CInfoStyle();
         cInfo.CopyTo(cInfoTarget);
         Assert.Equal(StringAlignment.Far, cInfoTarget.eKeyAlignment);
-        CInfoStyle cInfoLoaded = RoundTrip(cInfo);
+        CInfoStyle cInfoLoaded = TestEnv.RoundTrip(cInfo);
         Assert.Equal(StringAlignment.Far, cInfoLoaded.eKeyAlignment);
         Assert.Equal(4, cInfoLoaded.BorderThick);
         Assert.Equal(cInfo.TextFont.Size, cInfoLoaded.TextFont.Size);

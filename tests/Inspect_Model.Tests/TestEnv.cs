@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using Inspect_Model;
 using Xunit;
 
@@ -32,6 +33,16 @@ static class TestEnv
         {
             AppDomain.Unload(cDomain);
         }
+    }
+
+    /// <summary>Saves and loads an object as the library's files do.</summary>
+    public static T RoundTrip<T>(T cObj)
+    {
+        BinaryFormatter cFormatter = new BinaryFormatter();
+        MemoryStream cStream = new MemoryStream();
+        cFormatter.Serialize(cStream, cObj);
+        cStream.Position = 0;
+        return (T)cFormatter.Deserialize(cStream);
     }
 
     public static string NewFolder()
