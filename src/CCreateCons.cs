@@ -40,9 +40,8 @@ namespace Inspect_Model
 
             cRelEleNames.Clear();
             cRelElements.Clear();
-            // The passed list is stored by reference, so later changes to it by the caller show up
-            // here.
-            cRelElements = lEleList;
+            // A copy of the passed list is stored, so the caller's list is never cleared here.
+            cRelElements = lEleList.Copy();
 
             foreach (var ele in lEleList)
             {

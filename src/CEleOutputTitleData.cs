@@ -145,10 +145,12 @@ namespace Inspect_Model
 
         /// <summary>
         /// Returns a new cell with every length value converted from funit to tunit; this cell is
-        /// left unchanged.
+        /// left unchanged. Direction rows (I, J, K, MI, MJ, MK) and angle rows keep their values.
         /// </summary>
         public CEleOutputCellData Exchange(enumUnit funit, enumUnit tunit)
         {
+            if ((eItem >= enumElementItem.I && eItem <= enumElementItem.MK) || eItem == enumElementItem.cAngle)
+                tunit = funit;
             CEleOutputCellData cData = new CEleOutputCellData();
             cData.eItem = this.eItem;
             cData.sName = this.sName;

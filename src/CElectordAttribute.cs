@@ -75,6 +75,7 @@ namespace Inspect_Model
         private enum enumOutputStyle_Ver : int
         {
             versionNum_201902 = 1,
+            versionNum_202612 = 2,
         }
         #endregion
         #region 属性
@@ -126,10 +127,10 @@ namespace Inspect_Model
                     cStyle.eMeaPnts.Add(eMeaPnts[i]);
                 }
             }
-            cStyle.cOutTit = cOutTit;
-            cStyle.cOutColName = cOutColName;
-            cStyle.cOutData = cOutData;
-            cStyle.cFormAppear = this.cFormAppear;
+            this.cOutTit.CopyTo(cStyle.cOutTit);
+            this.cOutColName.CopyTo(cStyle.cOutColName);
+            this.cOutData.CopyTo(cStyle.cOutData);
+            this.cFormAppear.CopyTo(cStyle.cFormAppear);
             cStyle.ePubSpanData_Mode = ePubSpanData_Mode;
             return cStyle;
         }
@@ -192,6 +193,9 @@ namespace Inspect_Model
             {
                 switch ((enumOutputStyle_Ver)obj_sg_verNum_Raw)
                 {
+                    case enumOutputStyle_Ver.versionNum_202612:
+                        eMeaPnts = (List<enumMeaColType>)info.GetValue("eMeaPnts", typeof(List<enumMeaColType>));
+                        goto case enumOutputStyle_Ver.versionNum_201902;
                     case enumOutputStyle_Ver.versionNum_201902:
                         eOutList = (List<enumOutputType>)info.GetValue("eOutList", typeof(List<enumOutputType>));
                         cOutTit = (COutTitStyle)info.GetValue("cOutTit", typeof(COutTitStyle));
@@ -207,8 +211,9 @@ namespace Inspect_Model
         {
             base.GetObjectData(info, context);
 
-            info.AddValue("enumOutputStyle_Ver", enumOutputStyle_Ver.versionNum_201902);
+            info.AddValue("enumOutputStyle_Ver", enumOutputStyle_Ver.versionNum_202612);
             info.AddValue("eOutList", eOutList);
+            info.AddValue("eMeaPnts", eMeaPnts);
             info.AddValue("cOutTit", cOutTit);
             info.AddValue("cOutColName", cOutColName);
             info.AddValue("cOutData", cOutData);
@@ -284,6 +289,7 @@ namespace Inspect_Model
             cStyle.BorderColor = BorderColor;
             cStyle.LineNum = LineNum;
             cStyle.BackColor = BackColor;
+            cStyle.ePubSpanData_Mode = ePubSpanData_Mode;
 
             return cStyle;
         }
@@ -326,6 +332,7 @@ namespace Inspect_Model
         private enum enumOutputTipInfomationStyle_Ver : int
         {
             versionNum_201902 = 1,
+            versionNum_202612 = 2,
         }
         #endregion
         #region 属性
@@ -345,7 +352,8 @@ namespace Inspect_Model
         {
             COutputTipInfomationStyle cStyle = new COutputTipInfomationStyle();
             cStyle.cOutDataStyle = this.cOutDataStyle.Copy() as COutDataTextStyle;
-            cStyle.LineNum = 1;
+            cStyle.LineNum = LineNum;
+            cStyle.ePubSpanData_Mode = ePubSpanData_Mode;
 
             return cStyle;
         }
@@ -357,6 +365,9 @@ namespace Inspect_Model
             {
                 switch ((enumOutputTipInfomationStyle_Ver)obj_sg_verNum_Raw)
                 {
+                    case enumOutputTipInfomationStyle_Ver.versionNum_202612:
+                        LineNum = (Int32)info.GetValue("LineNum", typeof(Int32));
+                        goto case enumOutputTipInfomationStyle_Ver.versionNum_201902;
                     case enumOutputTipInfomationStyle_Ver.versionNum_201902:
                        
                         cOutDataStyle = (COutDataTextStyle)info.GetValue("cOutDataStyle", typeof(COutDataTextStyle));
@@ -369,7 +380,8 @@ namespace Inspect_Model
         {
             base.GetObjectData(info, context);
 
-            info.AddValue("enumOutputTipInfomationStyle_Ver", enumOutputTipInfomationStyle_Ver.versionNum_201902);
+            info.AddValue("enumOutputTipInfomationStyle_Ver", enumOutputTipInfomationStyle_Ver.versionNum_202612);
+            info.AddValue("LineNum", LineNum);
 
             info.AddValue("cOutDataStyle", cOutDataStyle);
         }

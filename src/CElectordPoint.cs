@@ -205,13 +205,13 @@ namespace Inspect_Model
         public enum enumElectordPoint_Ver
         {
             versionNum_201902 = 201902,
+            versionNum_202612 = 202612,
             //以后新增项放在后面，不要再增加旧的，较小的数值了
         }
 
         /// <summary>
         /// Only a recognised version loads anything; otherwise the property initialisers stay, such
-        /// as bSelected true and nIndex -1. nIndex is never read from the stream, so it stays at -1
-        /// after loading.
+        /// as bSelected true and nIndex -1. A version 201902 stream holds no nIndex, so it stays -1.
         /// </summary>
         protected CElectordPoint(SerializationInfo info, StreamingContext context)
         {
@@ -222,6 +222,9 @@ namespace Inspect_Model
                 enumElectordPoint_Ver ver = (enumElectordPoint_Ver)(object)value;
                 switch (ver)
                 {
+                    case enumElectordPoint_Ver.versionNum_202612:
+                        this.nIndex = (Int32)info.GetValue("nIndex", typeof(Int32));
+                        goto case enumElectordPoint_Ver.versionNum_201902;
                     case enumElectordPoint_Ver.versionNum_201902:
 
                         this.sName = (String)info.GetValue("sName", typeof(String));
@@ -246,12 +249,10 @@ namespace Inspect_Model
             }
         }
 
-        /// <summary>
-        /// nIndex is not written, so a saved point cannot restore its sequence number.
-        /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            info.AddValue("enumElectordPoint_Ver", enumElectordPoint_Ver.versionNum_201902);
+            info.AddValue("enumElectordPoint_Ver", enumElectordPoint_Ver.versionNum_202612);
+            info.AddValue("nIndex", nIndex);
             info.AddValue("sName", sName);
             info.AddValue("cPnt", cPnt);
             info.AddValue("cVec", cVec);

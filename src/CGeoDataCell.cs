@@ -131,8 +131,7 @@ namespace Inspect_Model
 		}
 
 		/// <summary>
-		/// Full copy including type, name and axis. The auxiliary vectors cNorAuxVec and cActAuxVec
-		/// are not copied here, so the target keeps its own values.
+		/// Full copy including type, name, axis and the auxiliary vectors cNorAuxVec and cActAuxVec.
 		/// </summary>
 		public virtual bool CopyTo(CGeoDataCell cData)
 		{
@@ -143,6 +142,8 @@ namespace Inspect_Model
 			cNorPnt.CopyTo(cData.cNorPnt);
 			cActVec.CopyTo(cData.cActVec);
 			cNorVec.CopyTo(cData.cNorVec);
+			cActAuxVec.CopyTo(cData.cActAuxVec);
+			cNorAuxVec.CopyTo(cData.cNorAuxVec);
 			cData.dNorWidth = dNorWidth;
 			cData.dActWidth = dActWidth;
 			cData.dNorLength = dNorLength;

@@ -211,8 +211,8 @@ namespace Inspect_Model
             strKey = "sPlnSolPath";
             myIniFile.WriteIniFile(strSection, strKey, sPlnSolPath);
             strKey = "sPlnSolName";
-            // The name is stored without its extension.
-            myIniFile.WriteIniFile(strSection, strKey, sSolName );
+            // The name is stored with its extension, as ReadData and GetOnlySolName cut it off.
+            myIniFile.WriteIniFile(strSection, strKey, sName );
             return 0;
         }
 

@@ -171,11 +171,12 @@ namespace Inspect_Model
 				case enumAngleMode.DegreeSex:
 					{	
 						int nBase =60;
-						double dDu = Math.Truncate(dValue);
-						double dTempValue = Math.Abs((dValue - dDu) * nBase);
-						double dFen = Math.Truncate(dTempValue);
-						double dMiao = Math.Abs(Math.Round((dTempValue - dFen) * nBase));
-						showString = string.Format("{0}°{1}′{2}″",dDu,dFen,dMiao);
+						// 先把整个角度舍入到秒，再拆分度分秒，进位不会丢失
+						double dAllMiao = Math.Round(Math.Abs(dValue) * nBase * nBase);
+						double dDu = Math.Truncate(dAllMiao / (nBase * nBase));
+						double dFen = Math.Truncate(dAllMiao / nBase) % nBase;
+						double dMiao = dAllMiao % nBase;
+						showString = string.Format("{0}{1}°{2}′{3}″",(dValue < 0 && dAllMiao > 0) ? "-" : "",dDu,dFen,dMiao);
 					}
 					break;
 			}
@@ -288,7 +289,7 @@ namespace Inspect_Model
                     else
                     {
                         DirectoryInfo d1 = new DirectoryInfo(d);
-                        if (d1.GetFiles().Length != 0)
+                        if (d1.GetFileSystemInfos().Length != 0)
                         {
                             DeleteFolder(d1.FullName);////递归删除子文件夹
                         }

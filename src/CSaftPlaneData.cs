@@ -107,9 +107,7 @@ namespace Inspect_Model
         /// <returns></returns>
         public string GetCmd()
         {
-            // Trim returns a new string and its result is discarded, so the name still has its
-            // padding. A name made only of spaces has a length above zero and produces a command.
-            this.sSaftPlaneName.Trim();
+            this.sSaftPlaneName = this.sSaftPlaneName.Trim();
             string sCmd = "";
             // Produces "" when the mode is NU or the name is empty. Otherwise it gives, for
             // example, GOTO-SAFE-PLANE("Top","X") with the enum name as the second argument.

@@ -41,12 +41,19 @@ namespace Inspect_Model
         /// <returns>深复制对象</returns>
         public CViewData Copy()
         {
-            // The element list is copied, but the camera object is shared with the source, so
-            // editing one copy's camera changes both.
             CViewData cViewData = new CViewData();
             cViewData.sViewName = sViewName;
             cViewData.sPcsName = sPcsName;
-            cViewData.cCamera = cCamera;
+            cViewData.cCamera = cCamera == null ? null : new CCamera()
+            {
+                dFieldHeight = cCamera.dFieldHeight,
+                dFieldWidth = cCamera.dFieldWidth,
+                sProjtion = cCamera.sProjtion,
+                cPosition = cCamera.cPosition.Copy(),
+                cTarget = cCamera.cTarget.Copy(),
+                cUpVector = cCamera.cUpVector.Copy(),
+                bValid = cCamera.bValid,
+            };
             string[] strEles = new string[sEleNameList.Count];
             sEleNameList.CopyTo(strEles);
             cViewData.sEleNameList = strEles.ToList();

@@ -52,8 +52,7 @@ namespace Inspect_Model
         public CViewList Copy()
         {
             CViewList cViewListTemp = new CViewList();
-            // Uses GetViewList so each view is copied, apart from the camera, which each view's
-            // Copy shares.
+            // Uses GetViewList so each view is copied, its camera too.
             cViewListTemp.cViewList = GetViewList();            
             return cViewListTemp;
         }

@@ -102,7 +102,7 @@ public class ElectrodeTests
     {
         string sFolder = TestEnv.NewFolder();
         ElectordMeasure cMeasure = new ElectordMeasure() { sWorkpieceName = "E1", dMeasureOffset = 0.2, cColor3 = Color.Red, bManualMode = true };
-        CElectordPoint cPoint = new CElectordPoint() { sName = "P1", dT = 0.01 };
+        CElectordPoint cPoint = new CElectordPoint() { sName = "P1", dT = 0.01, nIndex = 7 };
         cPoint.cPnt = new CPnt(1, 2, 3);
         cMeasure.cPcsPntList.Add(cPoint);
         cMeasure.cMeaPntList.Add(new CElectordPoint() { sName = "M1" });
@@ -114,6 +114,7 @@ public class ElectrodeTests
         Assert.Equal("E1", cOpen.sWorkpieceName);
         Assert.Equal(0.2, cOpen.dMeasureOffset);
         Assert.Equal(3, cOpen.cPcsPntList[0].cPnt.Z);
+        Assert.Equal(7, cOpen.cPcsPntList[0].nIndex);
         Assert.Equal("M1", cOpen.cMeaPntList[0].sName);
         Assert.False(cMeasure.OpenAnalyseData(sFolder, "Mould", "B01.1", ref cOpen));
 

@@ -199,6 +199,8 @@ public class ElementTests
         }
         cCons.SetRelElements(cList);
         cCons.SetRelElements(new CElementList());
+        cCons.SetRelElements(cList);
+        Assert.Equal(2, cList.Count);
         Assert.Equal(new List<string> { "ADD-COMB(\"L1\")", "ADD-COMB(\"L2\")" }, cCons.GetRelCmds());
         CCmdData cCmd = cCons.GetCmd(eMsKey.IncBGeCADResult);
         Assert.Equal(string.Format("CONSTRUCT-GEO(\"{0}\")", (enumConsMode)1), cCmd.sCmd);

@@ -50,6 +50,8 @@ public class GeometryTests
         Assert.Equal(3, cCopy.cActPnt.Z);
         Assert.Equal(6, cCopy.lActTerms[3].Z);
         Assert.Equal(4, cCopy.lActTerms.Count);
+        Assert.Equal(1, cCopy.cActAuxVec.I);
+        Assert.Equal(1, cCopy.cNorAuxVec.I);
         cCopy.cActPnt.X = 100;
         Assert.Equal(1, cCell.cActPnt.X);
 

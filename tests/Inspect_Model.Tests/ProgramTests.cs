@@ -102,6 +102,8 @@ public class ProgramTests
         cSafe.SetData("Top", (int)enumSaftPlaneUsingMode.Both, 0, 0, 50, 0, 0, 2);
         Assert.Equal(1, cSafe.cVec.K);
         Assert.Equal("GOTO-SAFE-PLANE(\"Top\",\"Both\")", cSafe.GetCmd());
+        cSafe.sSaftPlaneName = "   ";
+        Assert.Equal("", cSafe.GetCmd());
     }
 
     [Fact]

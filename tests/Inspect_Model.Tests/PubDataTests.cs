@@ -47,6 +47,8 @@ public class PubDataTests
         Assert.Equal("30.500°", CPubData.ToShowAngleString(30.5));
         CPubData.AngleUnit = enumAngleMode.DegreeSex;
         Assert.Equal("30°30′0″", CPubData.ToShowAngleString(30.5));
+        Assert.Equal("30°0′0″", CPubData.ToShowAngleString(29.99999));
+        Assert.Equal("-0°30′0″", CPubData.ToShowAngleString(-0.5));
         CPubData.AngleUnit = enumAngleMode.Radian;
         Assert.Equal("3.142", CPubData.ToShowAngleString(180));
 
@@ -98,6 +100,8 @@ public class PubDataTests
         Directory.CreateDirectory(Path.Combine(sFolder, "sub"));
         File.WriteAllText(Path.Combine(sFolder, "sub", "b.txt"), "y");
         File.WriteAllText(Path.Combine(sFolder, "keep.dat"), "z");
+        Directory.CreateDirectory(Path.Combine(sFolder, "sub2", "inner"));
+        File.WriteAllText(Path.Combine(sFolder, "sub2", "inner", "e.dat"), "w");
         CPubData.DeleteFolder(sFolder, ".txt");
         Assert.False(File.Exists(sFile));
         Assert.True(File.Exists(Path.Combine(sFolder, "keep.dat")));

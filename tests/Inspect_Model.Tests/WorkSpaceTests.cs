@@ -95,6 +95,8 @@ public class WorkSpaceTests
         Assert.Single(cViews.GetViewList());
         Assert.Equal("B1", cViews.GetView("V1").sPcsName);
         Assert.Null(cViews.GetView("v1"));
+        cViews.GetView("V1").cCamera.dFieldHeight = 999;
+        Assert.Equal(0, cViews.GetView("V1").cCamera.dFieldHeight);
         CCadData cCopy = new CCadData() { cListView = cViews }.Copy();
         cViews.ReSet();
         Assert.Equal("B1", cCopy.cListView.GetView("V1").sPcsName);
@@ -137,7 +139,7 @@ public class WorkSpaceTests
     public void PlanSolutions_WriteAndReadBack()
     {
         string sFolder = TestEnv.NewFolder();
-        CPlnSol cSol = new CPlnSol() { sPlnSolPath = sFolder, sPlnSolName = "Plan.PlnSol" };
+        CPlnSol cSol = new CPlnSol() { sPlnSolPath = sFolder, sPlnSolName = "Plan.A.PlnSol" };
         CModulInfo cModul = new CModulInfo() { sPartName = "E1" };
         CModulData cData = new CModulData() { dSparkNor = 0.1, dSparkAct = 0.13 };
         cData.Assis();
@@ -147,9 +149,9 @@ public class WorkSpaceTests
         Assert.Equal(0, cSol.WriteSolFile(sFolder + "\\sol", cSol.sPlnSolName));
 
         CPlnSol cRead = new CPlnSol();
-        Assert.Equal(0, cRead.ReadSolFile(sFolder + "\\sol\\Plan.PlnSol"));
+        Assert.Equal(0, cRead.ReadSolFile(sFolder + "\\sol\\Plan.A.PlnSol"));
         Assert.Equal(sFolder, cRead.sPlnSolPath);
-        Assert.Equal("Plan", cRead.sPlnSolName);
+        Assert.Equal("Plan.A.PlnSol", cRead.sPlnSolName);
         Assert.True(cRead.ReadData());
         Assert.Equal("E1", cRead.lModulInfo[0].sPartName);
         Assert.False(cRead.lModulInfo[0].lResultDataList[0].bOk);
