@@ -101,7 +101,7 @@ namespace Inspect_Model
         //获取功能列表
         public CUserFunctionList GetUserFuncitonList(enumUserLevel user)
         {
-            if (UserFunList == null || UserFunList.Count <= 0)
+            if (UserFunList == null)
             {
                 return null;
             }

@@ -105,6 +105,7 @@ namespace Inspect_Model
                 return false;
             Stream ProfileStream = null;
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter ProfileFormatObj = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            ProfileFormatObj.Binder = new CDataBinder();
             string shows = ProFolPath + "\\" + ProName + "\\" + sCurrentVersionName;
 
             if (System.IO.File.Exists(shows))
@@ -120,7 +121,6 @@ namespace Inspect_Model
                 {
                     if (ProfileStream != null)
                         ProfileStream.Close();
-                    System.IO.File.Delete(shows);
                     return false;
                 }
                 return true;

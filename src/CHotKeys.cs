@@ -184,10 +184,8 @@ namespace Inspect_Model
             }
             else
             {
-                // The lookup passes the display text where GetSingleFun expects a function name,
-                // so it is null unless the two strings match. AddSingleFun then checks by function
-                // name and replaces the keys of an existing line rather than adding a duplicate.
-                CLineKeysBase curKey = GetSingleFun("HandOperator", txt);
+                // 已注册的功能保留原有组合键
+                CLineKeysBase curKey = GetSingleFun("HandOperator", sFunName);
                 if (curKey == null)
                 {
                     List<CHKKeysBase> curList = new List<CHKKeysBase>();

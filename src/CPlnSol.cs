@@ -79,10 +79,12 @@ namespace Inspect_Model
             Stream fStream          = null;
             BinaryFormatter binFormat = new BinaryFormatter();
             // FileMode.Create overwrites any existing data file.
-            fStream = File.Open(sFullPath, FileMode.Create);
-            binFormat.Serialize(fStream, lModulInfo);
-            fStream.Flush();
-            fStream.Close();
+            using (fStream = File.Open(sFullPath, FileMode.Create))
+            {
+                binFormat.Serialize(fStream, lModulInfo);
+                fStream.Flush();
+                fStream.Close();
+            }
             fStream = null;
             return true;
         }
@@ -133,10 +135,11 @@ namespace Inspect_Model
             BinaryFormatter binFormat = new BinaryFormatter();
             // The binder restricts which types the stream may create.
             binFormat.Binder = new CPlnSolBinder();
-            fStream = File.Open(sFullPath, FileMode.Open);
-            // If deserialization throws, the stream is not closed.
-            lModulInfo = (List<CModulInfo>)binFormat.Deserialize(fStream);
-            fStream.Close();
+            using (fStream = File.Open(sFullPath, FileMode.Open))
+            {
+                lModulInfo = (List<CModulInfo>)binFormat.Deserialize(fStream);
+                fStream.Close();
+            }
             fStream = null;
             return true;
         }

@@ -291,7 +291,7 @@ namespace Inspect_Model
                         DirectoryInfo d1 = new DirectoryInfo(d);
                         if (d1.GetFileSystemInfos().Length != 0)
                         {
-                            DeleteFolder(d1.FullName);////递归删除子文件夹
+                            DeleteFolder(d1.FullName, sInclude);////递归删除子文件夹
                         }
                         Directory.Delete(d);
                     }
@@ -652,7 +652,7 @@ namespace Inspect_Model
 				//如果不存在该文件
 				if (!File.Exists(logFilename))//如果不存在该文件
 				{
-					File.CreateText(logFilename);
+					File.CreateText(logFilename).Close();
 				}
 				
 

@@ -80,10 +80,8 @@ namespace Inspect_Model
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            // Trim returns a new string, and the result is discarded, so the stored values are
-            // unchanged.
-            sProName.Trim();
-            sProFolderName.Trim();
+            sProName = sProName.Trim();
+            sProFolderName = sProFolderName.Trim();
             info.AddValue("enumCRencentWorkSpace_Ver", enumCRencentWorkSpace_Ver.versionNum_201902);
             info.AddValue("sProFolderPath", sProFolderPath);
             info.AddValue("sShowPath", sShowPath);

@@ -7,7 +7,7 @@ namespace Inspect_Model
     [Serializable()]
     public class CToolStripBase : ISerializable
     {
-        private enum enumToolStripBase_Ver { versionNum_201902 = 201902 };
+        private enum enumToolStripBase_Ver { versionNum_201902 = 201902, versionNum_202612 = 202612 };
         public Inspect_Model.enumToolStripType toolType { get; set; }
         public bool Visible { get; set; } = true;
         public System.Drawing.Point Loc { get; set; } = new System.Drawing.Point(0, 0);
@@ -34,6 +34,9 @@ namespace Inspect_Model
             {
                 switch (((enumToolStripBase_Ver)Ver))
                 {
+                    case Inspect_Model.CToolStripBase.enumToolStripBase_Ver.versionNum_202612:
+                        DefLoc = (int)info.GetValue("DefLoc", typeof(int));
+                        goto case Inspect_Model.CToolStripBase.enumToolStripBase_Ver.versionNum_201902;
                     case Inspect_Model.CToolStripBase.enumToolStripBase_Ver.versionNum_201902:
                         toolType = (enumToolStripType)info.GetValue("toolType", typeof(enumToolStripType));
                         Visible = (bool)info.GetValue("Visible", typeof(bool));
@@ -52,7 +55,8 @@ namespace Inspect_Model
         /// <param name="context"></param>
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            info.AddValue("enumToolStripBase_Ver", enumToolStripBase_Ver.versionNum_201902);
+            info.AddValue("enumToolStripBase_Ver", enumToolStripBase_Ver.versionNum_202612);
+            info.AddValue("DefLoc", DefLoc);
             info.AddValue("toolType", toolType);
             info.AddValue("Visible", Visible);
             info.AddValue("Loc", Loc);

@@ -218,6 +218,7 @@ namespace Inspect_Model
                 return false;
             }
             BinaryFormatter _BinaryFormatter = new BinaryFormatter();
+            _BinaryFormatter.Binder = new CDataBinder();
             string sProFile = ProFolPath + "\\" + ProName;
             string sNewFile = sProFile + "\\" + sCurrentVersionPower;
             if (System.IO.File.Exists(sNewFile))

@@ -66,6 +66,7 @@ namespace Inspect_Model
             }
             Stream fWrite = null;
             BinaryFormatter b = new BinaryFormatter();
+            b.Binder = new CDataBinder();
             string sFileName = ProFolPath + "\\" + ProName;
             string sFile = sFileName + "\\" + sCurrentVersionName;
             if (File.Exists(sFile))
@@ -81,7 +82,6 @@ namespace Inspect_Model
                 catch (Exception)
                 {
                     if (fWrite != null) { fWrite.Close(); }
-                    File.Delete(sFile);
                     return false;
                 }
                 return true;

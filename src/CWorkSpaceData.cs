@@ -107,34 +107,42 @@ namespace Inspect_Model
 			if (cProData != null)
 			{
 				CWorkSpaceData.WritePrivateProfileString("Environment", "ProStr", ProName + "_ProStr.str", sConfigFile);
-				iStream = File.Open(sProFile + "\\" + ProName + "_ProStr.str", FileMode.Create);
-				_BinaryFormatter.Serialize(iStream, cProData);
-				iStream.Flush();
-				iStream.Close();
+				using (iStream = File.Open(sProFile + "\\" + ProName + "_ProStr.str", FileMode.Create))
+				{
+					_BinaryFormatter.Serialize(iStream, cProData);
+					iStream.Flush();
+					iStream.Close();
+				}
 				iStream = null;
 			}
 			if (cProGroupList.Count > 0)
 			{
 				CWorkSpaceData.WritePrivateProfileString("FilePath", "Program", ProName + "_Program.prg", sConfigFile);
-				iStream = File.Open(sProFile + "\\Data\\" + ProName + "_Program.prg", FileMode.Create);
-				_BinaryFormatter.Serialize(iStream, cProGroupList);
-				iStream.Flush();
-				_BinaryFormatter.Serialize(iStream, cBaseEles);
-				iStream.Flush();
-				iStream.Close();
+				using (iStream = File.Open(sProFile + "\\Data\\" + ProName + "_Program.prg", FileMode.Create))
+				{
+					_BinaryFormatter.Serialize(iStream, cProGroupList);
+					iStream.Flush();
+					_BinaryFormatter.Serialize(iStream, cBaseEles);
+					iStream.Flush();
+					iStream.Close();
+				}
 				iStream = null;
 			}
 			CWorkSpaceData.WritePrivateProfileString("FilePath", "CadData", ProName + "_CadData.cadData", sConfigFile);
-			iStream = File.Open(sProFile + "\\Data\\" + ProName + "_CadData.cadData", FileMode.Create);
-			_BinaryFormatter.Serialize(iStream, cCadData);
-			iStream.Flush();
-			iStream.Close();
+			using (iStream = File.Open(sProFile + "\\Data\\" + ProName + "_CadData.cadData", FileMode.Create))
+			{
+				_BinaryFormatter.Serialize(iStream, cCadData);
+				iStream.Flush();
+				iStream.Close();
+			}
 			iStream = null;
 			CWorkSpaceData.WritePrivateProfileString("FilePath", "Pcs", ProName + "_PcsManage.pcs", sConfigFile);
-			iStream = File.Open(sProFile + "\\Data\\" + ProName + "_PcsManage.pcs", FileMode.Create);
-			_BinaryFormatter.Serialize(iStream, cPcsManageData);
-			iStream.Flush();
-			iStream.Close();
+			using (iStream = File.Open(sProFile + "\\Data\\" + ProName + "_PcsManage.pcs", FileMode.Create))
+			{
+				_BinaryFormatter.Serialize(iStream, cPcsManageData);
+				iStream.Flush();
+				iStream.Close();
+			}
 			iStream = null;
 			if (File.Exists(sProFile + "\\" + ProName + "_Picture.bmp"))
 			{
@@ -182,10 +190,12 @@ namespace Inspect_Model
 			}
 			BinaryFormatter _BinaryFormatter = new BinaryFormatter();
 			Stream iStream = null;
-			iStream = File.Open(sFilePath, FileMode.Create);
-			_BinaryFormatter.Serialize(iStream, cPcsManageData);
-			iStream.Flush();
-			iStream.Close();
+			using (iStream = File.Open(sFilePath, FileMode.Create))
+			{
+				_BinaryFormatter.Serialize(iStream, cPcsManageData);
+				iStream.Flush();
+				iStream.Close();
+			}
 			iStream = null;
 			return true;
 		}
@@ -194,6 +204,7 @@ namespace Inspect_Model
 		private bool OpenWorkSpaceVersionNum201902(string filePath, string ProFilePath, string ProName, ref string sCADFileName, ref string ReportFileName, ref string sInfo)
 		{
 			BinaryFormatter _BinaryFormatter = new BinaryFormatter();
+			_BinaryFormatter.Binder = new CDataBinder();
 			Stream iStream = null;
 			StringBuilder sb = new StringBuilder(500);
 
@@ -215,9 +226,11 @@ namespace Inspect_Model
 			count = CWorkSpaceData.GetPrivateProfileString("Environment", "ProStr", "", sb, 500, ProFilePath);
 			if (0 < count)
 			{
-				iStream = File.Open(filePath + "\\" + sb, FileMode.Open);
-				cProData = (_BinaryFormatter.Deserialize(iStream) as CProData);
-				iStream.Close();
+				using (iStream = File.Open(filePath + "\\" + sb, FileMode.Open))
+				{
+					cProData = (_BinaryFormatter.Deserialize(iStream) as CProData);
+					iStream.Close();
+				}
 				iStream = null;
 			}
 
@@ -225,10 +238,12 @@ namespace Inspect_Model
 			count = CWorkSpaceData.GetPrivateProfileString("FilePath", "Program", "", sb, 500, ProFilePath);
 			if (0 < count)
 			{
-				iStream = File.Open(filePath + "\\Data\\" + sb, FileMode.Open);
-				cProGroupList = (_BinaryFormatter.Deserialize(iStream) as CProGroupList);
-				cBaseEles = (_BinaryFormatter.Deserialize(iStream) as CDatamList);
-				iStream.Close();
+				using (iStream = File.Open(filePath + "\\Data\\" + sb, FileMode.Open))
+				{
+					cProGroupList = (_BinaryFormatter.Deserialize(iStream) as CProGroupList);
+					cBaseEles = (_BinaryFormatter.Deserialize(iStream) as CDatamList);
+					iStream.Close();
+				}
 				iStream = null;
 			}
 
@@ -245,6 +260,7 @@ namespace Inspect_Model
 				}
 				catch (Exception)
 				{
+					if (iStream != null) iStream.Close();
 					sInfo = "CAD文件读取异常!";
 					cCadData = new CCadData();
 				}
@@ -262,6 +278,7 @@ namespace Inspect_Model
 				}
 				catch (Exception)
 				{
+					if (iStream != null) iStream.Close();
 					sInfo = "坐标系文件读取异常!";
 					cPcsManageData = new CPcsManageData();
 				}
@@ -306,6 +323,7 @@ namespace Inspect_Model
 			string sFilePath = "";
 			Stream iStream = null;
 			BinaryFormatter _BinaryFormatter = new BinaryFormatter();
+			_BinaryFormatter.Binder = new CDataBinder();
 			StringBuilder sbVersionNumber = new StringBuilder(500);
 			sbVersionNumber = new StringBuilder(500);
 			string sFlePath01 = sProFilePath + "\\" + sFilterName;
@@ -329,6 +347,7 @@ namespace Inspect_Model
 			}
 			catch (Exception)
 			{
+				if (iStream != null) iStream.Close();
 				sInfo = "坐标系文件读取异常!";
 				cPcsManageData = new CPcsManageData();
 				return true;

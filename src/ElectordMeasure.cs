@@ -264,8 +264,9 @@ namespace Inspect_Model
                 Directory.CreateDirectory(sFolder);
             }
             int dotIndex = sModelNo.LastIndexOf(".");
-            string sName = sModelNo.Substring(0, dotIndex);
-            string sVerNo = sModelNo.Substring(dotIndex + 1, sModelNo.Length - dotIndex-1);
+            // 没有点的型号没有版本号
+            string sName = dotIndex < 0 ? sModelNo : sModelNo.Substring(0, dotIndex);
+            string sVerNo = dotIndex < 0 ? "" : sModelNo.Substring(dotIndex + 1, sModelNo.Length - dotIndex-1);
             string sFilePath = sFolder + "\\" + sModelName + "_" + sName + "_" + sVerNo + ".tgdata";
 
             #region 保存到本地
@@ -291,19 +292,23 @@ namespace Inspect_Model
             string sAnalyseFilePath = "";   /* 读取的实际位置 */
             Stream fStream = null;
             BinaryFormatter binFormat = new BinaryFormatter();
+            binFormat.Binder = new CDataBinder();
             // 检查文件路径是否存在
             string sFolder = sProFilePath + "\\" + sModelName + "\\TGW";            
             int dotIndex = sModelNo.LastIndexOf(".");
-            string sName = sModelNo.Substring(0, dotIndex);
-            string sVerNo = sModelNo.Substring(dotIndex + 1, sModelNo.Length - dotIndex-1);
+            // 没有点的型号没有版本号
+            string sName = dotIndex < 0 ? sModelNo : sModelNo.Substring(0, dotIndex);
+            string sVerNo = dotIndex < 0 ? "" : sModelNo.Substring(dotIndex + 1, sModelNo.Length - dotIndex-1);
             sAnalyseFilePath = sFolder + "\\" + sModelName + "_" + sName + "_" + sVerNo + ".tgdata";
             if (!File.Exists(sAnalyseFilePath))
             {
                 return false;
             }             
-            fStream = File.Open(sAnalyseFilePath, FileMode.Open);
-            electordMeasure = (ElectordMeasure)binFormat.Deserialize(fStream);
-            fStream.Close();                        
+            using (fStream = File.Open(sAnalyseFilePath, FileMode.Open))
+            {
+                electordMeasure = (ElectordMeasure)binFormat.Deserialize(fStream);
+                fStream.Close();
+            }
             fStream = null;
             return true;
         }
@@ -366,9 +371,12 @@ namespace Inspect_Model
             }
             Stream fStream = null;
             BinaryFormatter binFormat = new BinaryFormatter();
-            fStream = File.Open(sFilePath, FileMode.Open);
-            electordMeasure = (ElectordMeasure)binFormat.Deserialize(fStream);
-            fStream.Close(); // 使用完 必须关闭fStream，关闭流                        
+            binFormat.Binder = new CDataBinder();
+            using (fStream = File.Open(sFilePath, FileMode.Open))
+            {
+                electordMeasure = (ElectordMeasure)binFormat.Deserialize(fStream);
+                fStream.Close(); // 使用完 必须关闭fStream，关闭流
+            }
             fStream = null;
             #endregion
             return true;

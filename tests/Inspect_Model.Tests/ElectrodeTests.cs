@@ -1,9 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using CodeData;
 using Inspect_Model;
 using Xunit;
+
+[Serializable] class ForeignMeasure : ElectordMeasure { public ForeignMeasure() { } protected ForeignMeasure(SerializationInfo i, StreamingContext c) : base(i, c) { } }
 
 public class ElectrodeTests
 {
@@ -117,12 +121,21 @@ public class ElectrodeTests
         Assert.Equal(7, cOpen.cPcsPntList[0].nIndex);
         Assert.Equal("M1", cOpen.cMeaPntList[0].sName);
         Assert.False(cMeasure.OpenAnalyseData(sFolder, "Mould", "B01.1", ref cOpen));
+        // a model number without a dot has no version
+        Assert.True(cMeasure.SaveAnalyseData(sFolder, "Mould", "A02"));
+        Assert.True(cMeasure.OpenAnalyseData(sFolder, "Mould", "A02", ref cOpen));
+        Assert.False(cMeasure.OpenAnalyseData(sFolder, "Mould", "A03", ref cOpen));
 
         Assert.True(cMeasure.SaveSol(sFolder + "\\sol", "part.sldprt"));
         ElectordMeasure cSol = null;
         Assert.True(cMeasure.ReadSol(sFolder + "\\sol", "part.sldprt", ref cSol));
         Assert.Equal(0.01, cSol.cPcsPntList[0].dT);
         Assert.False(cMeasure.ReadSol(sFolder + "\\sol", "other", ref cSol));
+        // files that hold a type from outside the library are refused
+        ForeignMeasure cForeign = new ForeignMeasure();
+        Assert.True(cForeign.SaveAnalyseData(sFolder, "Mould", "A01.3") && cForeign.SaveSol(sFolder + "\\sol", "part.sldprt"));
+        Assert.Throws<SerializationException>(() => cMeasure.OpenAnalyseData(sFolder, "Mould", "A01.3", ref cOpen));
+        Assert.Throws<SerializationException>(() => cMeasure.ReadSol(sFolder + "\\sol", "part.sldprt", ref cSol));
 
         ElectordMeasure cCopy = new ElectordMeasure();
         cMeasure.copyTo(cCopy);

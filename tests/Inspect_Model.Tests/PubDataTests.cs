@@ -104,6 +104,8 @@ public class PubDataTests
         File.WriteAllText(Path.Combine(sFolder, "sub2", "inner", "e.dat"), "w");
         CPubData.DeleteFolder(sFolder, ".txt");
         Assert.False(File.Exists(sFile));
+        Assert.False(File.Exists(Path.Combine(sFolder, "sub", "b.txt")));
+        Assert.True(File.Exists(Path.Combine(sFolder, "sub2", "inner", "e.dat")));
         Assert.True(File.Exists(Path.Combine(sFolder, "keep.dat")));
         CPubData.DeleteFolder(sFolder);
         Assert.Empty(Directory.GetFileSystemEntries(sFolder));

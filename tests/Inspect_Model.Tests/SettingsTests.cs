@@ -1,10 +1,16 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Windows.Forms;
 using Inspect_Model;
 using Xunit;
+
+// Types from outside the library: a file that holds one is refused when it is opened.
+[Serializable] class ForeignUsers : CUsers { public ForeignUsers() { } protected ForeignUsers(SerializationInfo i, StreamingContext c) : base(i, c) { } }
+[Serializable] class ForeignFormStyle : CFormStyle { public ForeignFormStyle() { } protected ForeignFormStyle(SerializationInfo i, StreamingContext c) : base(i, c) { } }
 
 public class SettingsTests
 {
@@ -53,7 +59,9 @@ public class SettingsTests
         cList.SetHandOperatorFunHotKeys(enumHandOperatorType.Fun_F5, Keys.F5);
         cList.SetHandOperatorFunHotKeys(enumHandOperatorType.Fun_F6, Keys.F6);
         cList.SetHandOperatorFunHotKeys(enumHandOperatorType.Fun_F6, Keys.F6);
+        cList.SetHandOperatorFunHotKeys(enumHandOperatorType.Fun_F6, Keys.F8);
         Assert.Equal(2, cList.Count);
+        Assert.True(cList.GetSingleFunByName("KeyFuncF6").FindSameHotkeys(Keys_(Keys.Alt, Keys.Control, Keys.Shift, Keys.F6)));
         Assert.Equal("KeyFuncF6", cList.GetSingleFun("测头2").sFunctionName);
         Assert.Equal("KeyFuncF5", cList.GetSingleFun("测头1").sFunctionName);
         Assert.Equal("HandOperator", cList.GetSingleFun("HandOperator", "KeyFuncF6").sModuleName);
@@ -87,6 +95,14 @@ public class SettingsTests
         cTools.SortToolStrip();
         Assert.Equal(enumToolStripType.ConTool, cTools[0].toolType);
         Assert.Equal(enumToolStripType.ManTool, cTools[1].toolType);
+
+        // a copy has tools of its own
+        CToolStripList cCopy = new CToolStripList();
+        cTools.CopyTo(cCopy);
+        cCopy.Find(enumToolStripType.ManTool).Visible = false;
+        Assert.True(cTools.Find(enumToolStripType.ManTool).Visible);
+        Assert.IsType<CAutoToolStrip>(cCopy.Find(enumToolStripType.AutoTool));
+        Assert.Equal(new Point(5, 0), cCopy.Find(enumToolStripType.ManTool).Loc);
     }
 
     [Fact]
@@ -149,9 +165,13 @@ public class SettingsTests
         Assert.True(cOpen.Users.RemoveByName("op"));
         Assert.Null(cOpen.Users.UserBase);
 
+        // a file that can't be read, or holds a type from outside the library, is refused and kept
+        cManager.Users = new ForeignUsers();
+        Assert.True(cManager.IserSave(sFolder, "Proj"));
+        Assert.False(cOpen.IserOpen(sFolder, "Proj"));
         File.WriteAllText(Path.Combine(sFolder, "Proj", CUserManager.sCurrentVersionName), "broken");
         Assert.False(cOpen.IserOpen(sFolder, "Proj"));
-        Assert.False(File.Exists(Path.Combine(sFolder, "Proj", CUserManager.sCurrentVersionName)));
+        Assert.True(File.Exists(Path.Combine(sFolder, "Proj", CUserManager.sCurrentVersionName)));
         Directory.Delete(sFolder, true);
     }
 
@@ -163,6 +183,7 @@ public class SettingsTests
         CFormStyle cStyle = new CFormStyle() { bShowStateInfo = true };
         cStyle.cHotKeys.AddSingleFun("Main", "主界面", "Save", "保存", new List<CHKKeysBase> { Keys_(Keys.Control, Keys.S) });
         cStyle.cToolStripList.Find(enumToolStripType.PcsTool).Visible = false;
+        cStyle.cToolStripList.Find(enumToolStripType.PcsTool).DefLoc = 3;
         Assert.True(cStyle.IserSave(sFolder, "Proj"));
 
         CFormStyle cOpen = new CFormStyle();
@@ -173,7 +194,12 @@ public class SettingsTests
         Assert.Equal(1, cOpen.cHotKeys.Count);
         Assert.NotNull(cOpen.cHotKeys.GetSingleFun(Keys_(Keys.Control, Keys.S)));
         Assert.False(cOpen.cToolStripList.Find(enumToolStripType.PcsTool).Visible);
+        Assert.Equal(3, cOpen.cToolStripList.Find(enumToolStripType.PcsTool).DefLoc);
         Assert.False(new CFormStyle().IserOpen(sFolder, "None"));
+
+        Assert.True(new ForeignFormStyle().IserSave(sFolder, "Proj"));
+        Assert.False(cOpen.IserOpen(sFolder, "Proj"));
+        Assert.True(File.Exists(Path.Combine(sFolder, "Proj", CFormStyle.sCurrentVersionName)));
         Directory.Delete(sFolder, true);
     }
 }

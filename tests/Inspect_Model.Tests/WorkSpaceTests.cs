@@ -1,9 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using CodeData;
 using CoordSystem;
 using Inspect_Model;
 using Xunit;
+
+[Serializable] class ForeignProData : CProData { public ForeignProData() { } protected ForeignProData(SerializationInfo i, StreamingContext c) : base(i, c) { } }
 
 public class WorkSpaceTests
 {
@@ -62,6 +66,10 @@ public class WorkSpaceTests
         // without the picture the data is written but the save reports failure
         File.Delete(Path.Combine(sFolder, "ws", "Proj_Picture.bmp"));
         Assert.False(cWork.IserSave(sFolder, "ws", sProName, false, false, ""));
+        // a program file that holds a type from outside the library is refused
+        cWork.cProData = new ForeignProData();
+        cWork.IserSave(sFolder, "ws", sProName, false, false, "");
+        Assert.Throws<SerializationException>(() => new CWorkSpaceData().IserOpen(sFolder, "ws", sProName, ref sCad, ref sReport, ref sInfo));
         Directory.Delete(sFolder, true);
     }
 
