@@ -100,9 +100,6 @@ namespace Inspect_Model
         /// </summary>
         public double dActCor { get; set; }
         public double dStdCor { get; set; }
-        /// <summary>
-        /// dCor starts at 1, not 0, so the GetCorrect guard on dCor passes before any calibration.
-        /// </summary>
         public double dCor { get; set; } = 1;
         public string sState { get; set; } = "";
         /// <summary>
@@ -204,10 +201,9 @@ namespace Inspect_Model
         public double GetCorrect(double dAct)
         {
             double dReturn = 0;
-            // Returns 0 unless a correction is active, the difference is not negligible and the
-            // divisor is not near zero. When the standard equals the measured value, dCor is 0, so
-            // the result is 0, not dAct.
-            if ("1" == this.sState && (Math.Abs(this.dCor) > CPubData.dMicroZero) && (Math.Abs(this.dActCor) > CPubData.dMicroZero))
+            // Returns 0 unless a correction is active and the divisor is not near zero. When the
+            // standard equals the measured value, the ratio is 1 and dAct comes back unchanged.
+            if ("1" == this.sState && (Math.Abs(this.dActCor) > CPubData.dMicroZero))
             {
                  dReturn = this.dStdCor / this.dActCor * dAct;
             }

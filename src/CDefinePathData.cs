@@ -5,7 +5,7 @@ using System.Security.Permissions;
 namespace Inspect_Model
 {
     [Serializable]
-    public class CDefinePathData
+    public class CDefinePathData : ISerializable
     {
         public bool bSkipHole { get; set; }
         public double dBorderOffset { get; set; } = 1;

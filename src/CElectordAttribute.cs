@@ -519,6 +519,7 @@ namespace Inspect_Model
             FontColor = ColorTranslator.ToWin32(System.Drawing.Color.Black);
             BorderThick = 2;
             BorderColor = ColorTranslator.ToWin32(System.Drawing.Color.FromArgb(0, 128, 255));
+            AccessBkColor = ColorTranslator.ToWin32(System.Drawing.Color.LightGray);
             RectBorCol = ColorTranslator.ToWin32(System.Drawing.Color.FromArgb(0, 128, 255));
         }
         #endregion

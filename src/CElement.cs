@@ -84,7 +84,10 @@ namespace Inspect_Model
             // cEle's own cPara and cCreateData and not to this element's.
             cEle.cNoteData.SetData(cEle.cData, cEle.cPara);
             cEle.cData.SetElementPara(cEle.cPara);
-            cEle.cCreateData.SetEleData(cEle.cData);
+            if (cEle.cCreateData != null)
+            {
+                cEle.cCreateData.SetEleData(cEle.cData);
+            }
             cEle.cData.SetCreateData(cEle.cCreateData);
             return true;
         }
@@ -151,7 +154,10 @@ namespace Inspect_Model
                         // after every part has been loaded.
                         this.cNoteData.SetData(cData, cPara);
                         this.cData.SetElementPara(cPara);
-                        this.cCreateData.SetEleData(this.cData);
+                        if (this.cCreateData != null)
+                        {
+                            this.cCreateData.SetEleData(this.cData);
+                        }
                         this.cData.SetCreateData(this.cCreateData);
                     }
                     break;

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace Inspect_Model
 {
     [Serializable]
-    public class CGraphData
+    public class CGraphData : ISerializable
     {
         public bool bChoose { get; set; }
         public bool bDepth { get; set; }

@@ -6,7 +6,7 @@ namespace Inspect_Model
 {
     //实施面板数据
     [Serializable]
-    public class CImplementData
+    public class CImplementData : ISerializable
     {
         public bool bSafetyPlane { get; set; } = false;
         public bool bSinglePoint { get; set; } = false;

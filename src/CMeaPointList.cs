@@ -120,6 +120,7 @@ namespace Inspect_Model
                 ptlist.cMeaPntsPic = cMeaPntsPic.Clone() as Image;
             }
             //重新拷贝点信息
+            ptlist.Clear();
             for (int i = 0; i < ListPnts.Count; i++)
             {
                 ptlist.Add(ListPnts[i].Copy());

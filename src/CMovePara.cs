@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Inspect_Model
 {
@@ -20,7 +21,7 @@ namespace Inspect_Model
         {
             // dDecel is not emitted; the command carries only speed and acceleration, with three
             // decimals each.
-            return String.Format("GOTOPAR({0:F3},{1:F3})",
+            return String.Format(CultureInfo.InvariantCulture, "GOTOPAR({0:F3},{1:F3})",
                 dSpeed,
                 dAccel);
         }
@@ -89,7 +90,7 @@ namespace Inspect_Model
         {
             // Argument order must match the order the controller expects: speed, accel, approach,
             // search, retract speed, retract.
-            return String.Format("PTMEASPAR({0:F3},{1:F3},{2:F3},{3:F3},{4:F3},{5:F3})", 
+            return String.Format(CultureInfo.InvariantCulture, "PTMEASPAR({0:F3},{1:F3},{2:F3},{3:F3},{4:F3},{5:F3})", 
                 dSpeed,
                 dAccel,
                 dApproach,

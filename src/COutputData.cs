@@ -45,6 +45,7 @@ namespace Inspect_Model
         }
         public override void Reset()
         {
+            base.Reset();
             nState = -1;
             cItemList.Clear();
             cMeaPnts.Clear();
@@ -133,14 +134,13 @@ namespace Inspect_Model
             }
         }
         /// <summary>
-        /// The base data is not written here. Writing sOutputValue again under the same key as the
-        /// base class would make SerializationInfo reject a duplicate if the base were also called.
+        /// The base writes the value and style, which the base constructor reads back.
         /// </summary>
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
+            base.GetObjectData(info, context);
             info.AddValue("enumOutData_Ver", enumOutData_Ver.versionNum_201902);
             info.AddValue("nState", nState);
-            info.AddValue("sOutputValue", sOutputValue);
             info.AddValue("cTitle", cTitle);
             info.AddValue("cItemList", cItemList);
             info.AddValue("cMeaPnts", cMeaPnts);

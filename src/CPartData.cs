@@ -1,5 +1,6 @@
 using CodeData;
 using System;
+using System.Globalization;
 using System.Runtime.Serialization;
 
 namespace Inspect_Model
@@ -290,31 +291,31 @@ namespace Inspect_Model
             string sCmd = "";
             if (enumCmd.GOTO.ToString() == this.sCmdType)
             {
-                // Coordinates use four decimals and vectors six; ToString uses the current
-                // culture, so a comma decimal separator would break the argument lists.
+                // Coordinates use four decimals and vectors six, always with a decimal point, as
+                // the argument lists are separated by commas.
                 sCmd = string.Format("GOTO({0},{1},{2})",
-                    this.X.ToString("0.0000"),
-                    this.Y.ToString("0.0000"),
-                    this.Z.ToString("0.0000")
+                    this.X.ToString("0.0000", CultureInfo.InvariantCulture),
+                    this.Y.ToString("0.0000", CultureInfo.InvariantCulture),
+                    this.Z.ToString("0.0000", CultureInfo.InvariantCulture)
                     );
             }
             else if (enumCmd.TOUCH.ToString() == this.sCmdType)
             {
                 sCmd = string.Format("TOUCHTO({0},{1},{2})",
-                    this.X.ToString("0.0000"),
-                    this.Y.ToString("0.0000"),
-                    this.Z.ToString("0.0000")
+                    this.X.ToString("0.0000", CultureInfo.InvariantCulture),
+                    this.Y.ToString("0.0000", CultureInfo.InvariantCulture),
+                    this.Z.ToString("0.0000", CultureInfo.InvariantCulture)
                     );
             }
             else if (enumCmd.TOUCHIJK.ToString() == this.sCmdType)
             {
                 sCmd = string.Format("TOUCH-VEC({0},{1},{2},{3},{4},{5})",
-                    this.X.ToString("0.0000"),
-                    this.Y.ToString("0.0000"),
-                    this.Z.ToString("0.0000"),
-                    this.I.ToString("0.000000"),
-                    this.J.ToString("0.000000"),
-                    this.K.ToString("0.000000")
+                    this.X.ToString("0.0000", CultureInfo.InvariantCulture),
+                    this.Y.ToString("0.0000", CultureInfo.InvariantCulture),
+                    this.Z.ToString("0.0000", CultureInfo.InvariantCulture),
+                    this.I.ToString("0.000000", CultureInfo.InvariantCulture),
+                    this.J.ToString("0.000000", CultureInfo.InvariantCulture),
+                    this.K.ToString("0.000000", CultureInfo.InvariantCulture)
                     );
             }
             else if (enumCmd.PROBE.ToString() == this.sCmdType)

@@ -1110,10 +1110,8 @@ namespace Inspect_Model
             //查找节点名存在
             for (int i = 0; i < cProgramNodes.Count; i++)
             {
-                // The loop stops at the first node matching either name. If the InsNodeName node
-                // comes before a node already named nodeName, the later node is never seen. The
-                // new node is then inserted after InsNodeName rather than replacing the existing
-                // node.
+                // The loop stops only at a node already named nodeName, so one after the
+                // InsNodeName node is still found and replaced.
                 if (cProgramNodes[i].Name == nodeName)
                 {
                     nIndex = i;
@@ -1122,7 +1120,6 @@ namespace Inspect_Model
                 else if (cProgramNodes[i].Name == InsNodeName)
                 {
                     nIndex1 = i;
-                    break;
                 }
             }
 

@@ -131,10 +131,9 @@ namespace Inspect_Model
         /// </summary>
         public override bool Equals(object obj)
         {
-            // Planes are equal when their names match ignoring case; the cast throws if obj is
-            // some other type.
-            CSaftyPlane s = (CSaftyPlane)obj;
-            if (sName.ToString().ToUpper() == s.sName.ToString().ToUpper())
+            // Planes are equal when their names match ignoring case; any other object is not equal.
+            CSaftyPlane s = obj as CSaftyPlane;
+            if (s != null && sName.ToString().ToUpper() == s.sName.ToString().ToUpper())
             {
                 return true;
             }
@@ -186,9 +185,8 @@ namespace Inspect_Model
         //重写GetHashCode
         public override int GetHashCode()
         {
-            // The hash is not based on the name, so two planes that are Equals can hash
-            // differently in hashed collections.
-            return base.GetHashCode();
+            // 与判等一致：按不区分大小写的名称
+            return sName.ToString().ToUpper().GetHashCode();
         }
         #endregion
 

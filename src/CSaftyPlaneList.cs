@@ -25,6 +25,10 @@ namespace Inspect_Model
         {
             CSaftyPlaneList cSafeList = new CSaftyPlaneList();
             cSafeList.cSaftyPlaneList = GetCSaftyPlaneList();
+            cSafeList.cOffset = cOffset.Copy();
+            cSafeList.cMaxPnt = cMaxPnt.Copy();
+            cSafeList.cMinPnt = cMinPnt.Copy();
+            cSafeList.sActiveSf = sActiveSf;
 
             return cSafeList;
         }

@@ -43,7 +43,7 @@ public class ElementTests
         cItem.Correct(10.0, 9.8);
         Assert.Equal(5.0, cItem.GetCorrect(4.9), 12);
         cItem.Correct(10.0, 10.0);
-        Assert.Equal(0, cItem.GetCorrect(4.9));
+        Assert.Equal(4.9, cItem.GetCorrect(4.9), 12);
     }
 
     [Fact]
@@ -139,6 +139,12 @@ public class ElementTests
         Assert.Same(cLoaded.cPara, cLoaded.cData.cElePara);
         Assert.Equal(6, cLoaded.cOutputData.cItemList.Count);
         Assert.IsType<CCreateExport>(TestEnv.RoundTrip(CPubData.cEleFactory.CreateElement("Output", "TipInformation")).cCreateData);
+
+        // an element made with the string constructor has no creation data: it copies and loads
+        CElement cBare = new CElement("ManualTouch") { cData = new CNormalGeometory() };
+        Assert.True(cPlane.CopyTo(cBare));
+        Assert.Equal(3, cBare.cData.NormGeo().Z.dActualValue);
+        Assert.Equal(3, TestEnv.RoundTrip(cBare).cData.NormGeo().Z.dActualValue);
     }
 
     [Fact]

@@ -115,7 +115,7 @@ public class GeometryTests
         CMeaPointList cTarget = new CMeaPointList();
         cList.CopyTo(cTarget);
         cList.CopyTo(cTarget);
-        Assert.Equal(2, cTarget.Count);
+        Assert.Equal(1, cTarget.Count);
 
         CMeaPoint cInch = cList.Exchange(enumUnit.mm, enumUnit.inch)[0];
         Assert.Equal(1, cInch.X, 12);

@@ -1,8 +1,26 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using CodeData;
 using Inspect_Model;
 using Xunit;
+
+// Writes an object in the key layout of its own GetObjectData, as the program's saved files are.
+class VersionedLayout : ISerializationSurrogate
+{
+    public void GetObjectData(object cObj, SerializationInfo info, StreamingContext context)
+    {
+        cObj.GetType().GetMethod("GetObjectData").Invoke(cObj, new object[] { info, context });
+    }
+
+    public object SetObjectData(object cObj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
+    {
+        return null;
+    }
+}
 
 public class ProgramTests
 {
@@ -50,6 +68,8 @@ public class ProgramTests
         Assert.True(cTree.InsertHasCreateNode("G1", new CProgNodeData() { Name = "N0" }, 0));
         Assert.False(cTree.InsertHasCreateNode("G9", new CProgNodeData() { Name = "N9" }));
         cGroup.AddProgNode(new CProgNodeData() { Name = "N2" }, "N0", "N2");
+        cGroup.AddProgNode(new CProgNodeData() { Name = "N2" }, "N0", "N2");
+        Assert.Equal(3, cGroup.cProgramNodes.Count);
         Assert.Equal(1, cTree.GetNodeIndex("G1", "N2"));
         Assert.Equal("G1", cTree.GetNode("G1", "N1").sGroupName);
         Assert.Equal("N1", cTree.GetNode(0, 2).Name);
@@ -92,6 +112,18 @@ public class ProgramTests
         Assert.Equal("TOUCH-VEC(1.0000,2.0000,3.0000,0.000000,0.000000,1.000000)", new CPartData(1, 2, 3, "TOUCHIJK").TransferToCmd());
         Assert.Equal("SET-PROBE-ANGLE(\"T1A0B0\")", new CPartData() { sCmdType = "PROBE", sDetail = "T1A0B0" }.TransferToCmd());
         Assert.Equal("", new CPartData(1, 2, 3, "MOVE").TransferToCmd());
+        // a comma decimal separator stays out of the argument lists
+        CultureInfo cCulture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal("TOUCH-VEC(1.5000,2.0000,3.0000,0.000000,0.000000,1.000000)", new CPartData(1.5, 2, 3, "TOUCHIJK").TransferToCmd());
+            Assert.Equal("GOTOPAR(30.000,60.000)", new CGoToPar().GenCmd());
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = cCulture;
+        }
 
         Assert.Equal("GOTOPAR(30.000,60.000)", new CGoToPar().GenCmd());
         Assert.Equal("PTMEASPAR(5.000,10.000,2.000,2.000,10.000,2.000)", new CPtMeasPar().GenCmd());
@@ -104,6 +136,23 @@ public class ProgramTests
         Assert.Equal("GOTO-SAFE-PLANE(\"Top\",\"Both\")", cSafe.GetCmd());
         cSafe.sSaftPlaneName = "   ";
         Assert.Equal("", cSafe.GetCmd());
+    }
+
+    [Fact]
+    public void PanelData_OpensTheVersionedLayout()
+    {
+        StreamingContext cContext = new StreamingContext(StreamingContextStates.All);
+        SurrogateSelector cSelector = new SurrogateSelector();
+        cSelector.AddSurrogate(typeof(CImplementData), cContext, new VersionedLayout());
+        cSelector.AddSurrogate(typeof(CGraphData), cContext, new VersionedLayout());
+        MemoryStream cStream = new MemoryStream();
+        new BinaryFormatter(cSelector, cContext).Serialize(cStream, new object[] { new CImplementData() { bAutoMove = true, dCrossNum = 3 }, new CGraphData() { bDepth = true, dMaterialThick = 2 } });
+        cStream.Position = 0;
+        object[] cRead = (object[])new BinaryFormatter().Deserialize(cStream);
+        Assert.True(((CImplementData)cRead[0]).bAutoMove);
+        Assert.Equal(3, ((CImplementData)cRead[0]).dCrossNum);
+        Assert.True(((CGraphData)cRead[1]).bDepth);
+        Assert.Equal(2, ((CGraphData)cRead[1]).dMaterialThick);
     }
 
     [Fact]
@@ -120,6 +169,10 @@ public class ProgramTests
 
         cList.sActiveSf = "Top";
         Assert.Equal("TOP", cList.GetActiveSaftyPlane().sName);
+        cList.cOffset = new CPnt(1, 2, 3);
+        CSaftyPlaneList cCopy = cList.Copy();
+        Assert.Equal("TOP", cCopy.GetActiveSaftyPlane().sName);
+        Assert.Equal(2, cCopy.cOffset.Y);
         cList.SetMainAxisSaftyPlan("Right");
         Assert.Equal("Right", cList.GetMainAxisSaftyPlane().sName);
 

@@ -1,6 +1,10 @@
 using System.Drawing;
+using System.Runtime.Serialization;
 using Inspect_Model;
 using Xunit;
+
+// Reaches COutputData's versioned load constructor.
+class OutputDataLoad : COutputData { public OutputDataLoad(SerializationInfo i) : base(i, new StreamingContext()) { } }
 
 public class ReportTests
 {
@@ -31,6 +35,17 @@ public class ReportTests
         COutputData cLoaded = TestEnv.RoundTrip(cOut);
         Assert.Equal(1, cLoaded.cItemList[0].dActual, 12);
         Assert.Equal(enumUnit.inch, cLoaded.cTitle.eUnit);
+
+        // the versioned save gives the load constructor the value and style; Reset clears the value
+        cOut.sOutputValue = "OK";
+        SerializationInfo cInfo = new SerializationInfo(typeof(COutputData), new FormatterConverter());
+        cOut.GetObjectData(cInfo, new StreamingContext());
+        COutputData cVersioned = new OutputDataLoad(cInfo);
+        Assert.Equal("OK", cVersioned.sOutputValue);
+        Assert.IsType<COutputStyle>(cVersioned.cStyle);
+        Assert.Equal(1, cVersioned.cItemList[0].dActual, 12);
+        cOut.Reset();
+        Assert.Equal("", cOut.sOutputValue);
     }
 
     [Fact]
