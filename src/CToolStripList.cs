@@ -22,7 +22,12 @@ namespace Inspect_Model
         public void CopyTo(CToolStripList cToolStripList)
         {
             // 每个工具栏复制成同类型的新对象，两个列表互不影响
-            cToolStripList.tList = tList.ConvertAll(p => { CToolStripBase cTool = (CToolStripBase)Activator.CreateInstance(p.GetType()); p.CopyTo(cTool); return cTool; });
+            cToolStripList.tList = tList.ConvertAll(p =>
+            {
+                CToolStripBase cTool = (CToolStripBase)Activator.CreateInstance(p.GetType());
+                p.CopyTo(cTool);
+                return cTool;
+            });
         }
         /// <summary>
         /// 重置  默认值
