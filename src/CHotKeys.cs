@@ -445,9 +445,9 @@ namespace Inspect_Model
                 if (val is enumModuleKeysBase_Ver enumVer)
                 {
 
-                    switch ((int)enumVer)
+                    switch (enumVer)
                     {
-                        case (int)enumModuleKeysBase_Ver.versionNum_201902:
+                        case enumModuleKeysBase_Ver.versionNum_201902:
                             {
                                 // Only the oldest format read here; the current writer never
                                 // produces it.
@@ -455,7 +455,7 @@ namespace Inspect_Model
                                 HotKeys = (List<CLineKeysBase>)info.GetValue("HotKeys", typeof(List<CLineKeysBase>));
                                 break;
                             }
-                        case (int)enumModuleKeysBase_Ver.versionNum_202201:
+                        case enumModuleKeysBase_Ver.versionNum_202201:
                             {
                                 HotKeys = (List<CLineKeysBase>)info.GetValue("HotKeys", typeof(List<CLineKeysBase>));
                                
@@ -514,10 +514,10 @@ namespace Inspect_Model
         #endregion
 
         #region 构造函数
-        public CLineKeysBase(string mName, string fNAme, List<CHKKeysBase> cHKs, string name)
+        public CLineKeysBase(string mName, string fName, List<CHKKeysBase> cHKs, string name)
         {
             this.sModuleName = mName;
-            this.sFunctionName = fNAme;
+            this.sFunctionName = fName;
             // A null list keeps the default empty list, and empty text keeps "", so neither field
             // is left null by this constructor.
             if (cHKs != null)
@@ -675,9 +675,9 @@ namespace Inspect_Model
             {
                 if (val is enumLineKeysBase_Ver enumVer)
                 {
-                    switch ((int)enumVer)
+                    switch (enumVer)
                     {
-                        case (int)enumLineKeysBase_Ver.versionNum_201902:
+                        case enumLineKeysBase_Ver.versionNum_201902:
                             {
                                 this.sModuleName = (string)info.GetValue("sModuleName", typeof(string));
                                 this.sFunctionName = (string)info.GetValue("sFunctionName", typeof(string));
@@ -937,9 +937,9 @@ namespace Inspect_Model
                 if (val is enumHKKeysBase_Ver enumVer)
                 {
 
-                    switch ((int)enumVer)
+                    switch (enumVer)
                     {
-                        case (int)enumHKKeysBase_Ver.versionNum_201902:
+                        case enumHKKeysBase_Ver.versionNum_201902:
                             {
                                 this.keys = (List<Keys>)info.GetValue("keys", typeof(List<Keys>));
 

@@ -71,7 +71,7 @@ namespace Inspect_Model
             // its initializer value of true and the toolbar loads with all commands shown. A new
             // layout needs a new enum member and its own branch here, or older files fall back to
             // all-true.
-            if ((baseVersion == null) || ((int)baseVersion != (int)enumManToolStrip_Ver.versionNum_201902)) { return; }
+            if ((baseVersion == null) || ((enumManToolStrip_Ver)baseVersion != enumManToolStrip_Ver.versionNum_201902)) { return; }
             // Each key string must match the one written in GetObjectData exactly. Renaming a
             // property without keeping its key breaks loading of saved settings.
             bElePoint = (bool)info.GetValue("bElePoint", typeof(bool));
@@ -185,7 +185,7 @@ namespace Inspect_Model
             // toolbar's layout can change on its own.
             var baseVersion = info.GetValue("enumConToolStrip_Ver", typeof(enumConToolStrip_Ver));
             // A version other than 201902 leaves all fourteen flags at true.
-            if ((baseVersion == null) || ((int)baseVersion != (int)enumConToolStrip_Ver.versionNum_201902)) { return; }
+            if ((baseVersion == null) || ((enumConToolStrip_Ver)baseVersion != enumConToolStrip_Ver.versionNum_201902)) { return; }
             bElePoint = (bool)info.GetValue("bElePoint", typeof(bool));
             bEleLine = (bool)info.GetValue("bEleLine", typeof(bool));
             bEleCircle = (bool)info.GetValue("bEleCircle", typeof(bool));
@@ -288,7 +288,7 @@ namespace Inspect_Model
             // The location tolerance toolbar reads its own version key. A mismatch keeps the nine
             // tolerance flags at true.
             var baseVersion = info.GetValue("enumLocTolToolStrip_Ver", typeof(enumLocTolToolStrip_Ver));
-            if ((baseVersion == null) || ((int)baseVersion != (int)enumLocTolToolStrip_Ver.versionNum_201902)) { return; }
+            if ((baseVersion == null) || ((enumLocTolToolStrip_Ver)baseVersion != enumLocTolToolStrip_Ver.versionNum_201902)) { return; }
             bTolTilt = (bool)info.GetValue("bTolTilt", typeof(bool));
             bTolVertical = (bool)info.GetValue("bTolVertical", typeof(bool));
             bTolParallel = (bool)info.GetValue("bTolParallel", typeof(bool));
@@ -369,7 +369,7 @@ namespace Inspect_Model
             // The form tolerance toolbar keeps its own version key. A mismatch leaves its four
             // flags at true.
             var baseVersion = info.GetValue("enumShaTolToolStrip_Ver", typeof(enumShaTolToolStrip_Ver));
-            if ((baseVersion == null) || ((int)baseVersion != (int)enumShaTolToolStrip_Ver.versionNum_201902)) { return; }
+            if ((baseVersion == null) || ((enumShaTolToolStrip_Ver)baseVersion != enumShaTolToolStrip_Ver.versionNum_201902)) { return; }
             bTolStraightness = (bool)info.GetValue("bTolStraightness", typeof(bool));
             bTolRoundness = (bool)info.GetValue("bTolRoundness", typeof(bool));
             bTolPlaneDegree = (bool)info.GetValue("bTolPlaneDegree", typeof(bool));
@@ -440,7 +440,7 @@ namespace Inspect_Model
             // The safety plane toolbar keeps its own version key. A mismatch keeps picture
             // selection, probing, probe point and current coordinate flags at true.
             var baseVersion = info.GetValue("enumSafePlnToolStrip_Ver", typeof(enumSafePlnToolStrip_Ver));
-            if ((baseVersion == null) || ((int)baseVersion != (int)enumSafePlnToolStrip_Ver.versionNum_201902)) { return; }
+            if ((baseVersion == null) || ((enumSafePlnToolStrip_Ver)baseVersion != enumSafePlnToolStrip_Ver.versionNum_201902)) { return; }
             bTolSelectPicture = (bool)info.GetValue("bTolSelectPicture", typeof(bool));
             bTolProbe = (bool)info.GetValue("bTolProbe", typeof(bool));
             bTolProbePnt = (bool)info.GetValue("bTolProbePnt", typeof(bool));
@@ -507,7 +507,7 @@ namespace Inspect_Model
             // The coordinate system toolbar reads its own version key. A mismatch keeps
             // initialization, new and quick new coordinate flags at true.
             var baseVersion = info.GetValue("enumPCSToolStrip_Ver", typeof(enumPCSToolStrip_Ver));
-            if ((baseVersion == null) || ((int)baseVersion != (int)enumPCSToolStrip_Ver.versionNum_201902)) { return; }
+            if ((baseVersion == null) || ((enumPCSToolStrip_Ver)baseVersion != enumPCSToolStrip_Ver.versionNum_201902)) { return; }
             bTolInitialization = (bool)info.GetValue("bTolInitialization", typeof(bool));
             bTolNewCoor = (bool)info.GetValue("bTolNewCoor", typeof(bool));
             bTolQuickNewCoor = (bool)info.GetValue("bTolQuickNewCoor", typeof(bool));
@@ -572,7 +572,7 @@ namespace Inspect_Model
             // The measuring toolbar reads its own version key. A mismatch keeps the auto,
             // construct and tolerance flags at true.
             var baseVersion = info.GetValue("enumMeasureToolStrip_Ver", typeof(enumMeasureToolStrip_Ver));
-            if ((baseVersion == null) || ((int)baseVersion != (int)enumMeasureToolStrip_Ver.versionNum_201902)) { return; }
+            if ((baseVersion == null) || ((enumMeasureToolStrip_Ver)baseVersion != enumMeasureToolStrip_Ver.versionNum_201902)) { return; }
             bEleAuto = (bool)info.GetValue("bEleAuto", typeof(bool));
             bEleConstruct = (bool)info.GetValue("bEleConstruct", typeof(bool));
             bEleTolerance = (bool)info.GetValue("bEleTolerance", typeof(bool));
@@ -635,7 +635,7 @@ namespace Inspect_Model
             // The angle and distance toolbar reads its own version key. A mismatch leaves both
             // flags at true.
             var baseVersion = info.GetValue("enumAngleDisToolStrip_Ver", typeof(enumAngleDisToolStrip_Ver));
-            if ((baseVersion == null) || ((int)baseVersion != (int)enumAngleDisToolStrip_Ver.versionNum_201902)) { return; }
+            if ((baseVersion == null) || ((enumAngleDisToolStrip_Ver)baseVersion != enumAngleDisToolStrip_Ver.versionNum_201902)) { return; }
             bAngle = (bool)info.GetValue("bAngle", typeof(bool));
             bDistance = (bool)info.GetValue("bDistance", typeof(bool));
         }

@@ -325,7 +325,7 @@ namespace Inspect_Model
         /// </summary>
         private bool AddData(Dictionary<string, string> dic, string key, string value)
         {
-            if (dic == null || key == "" || key == null || value == null || dic == null)
+            if (dic == null || key == "" || key == null || value == null)
             {
                 return false;
             }

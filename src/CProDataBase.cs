@@ -44,11 +44,11 @@ namespace Inspect_Model
         /// <summary>
         /// 构造
         /// </summary>
-        public CProDataBase(enumProgNodeType eProg, string n)
+        public CProDataBase(enumProgNodeType eProg, string name)
         {
             iCount = 0;
             eProgType = eProg;
-            sName = n;
+            sName = name;
             // The constructor always creates a node, so Copy can call Clone without a null check
             // unless deserialization stored null.
             cProg = new CProgNodeData();

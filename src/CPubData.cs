@@ -32,25 +32,25 @@ namespace Inspect_Model
         static public void LoadCurLanguage()//语言只用改一次
         {
             string strlan = AppDomain.CurrentDomain.BaseDirectory + "TempFolder\\InspectLan.lan";
-            string strZh_CN;
+            string strLanguage;
             string strIsWriteXml;
             if (File.Exists(strlan))
             {
                 StreamReader streamReader = new StreamReader(strlan);
                 string strLine;
                 strLine = streamReader.ReadLine();
-                strZh_CN = strLine;
+                strLanguage = strLine;
                 strLine = streamReader.ReadLine();
                 strIsWriteXml = strLine;
-                if (enumLanuage.zh_CN.ToString() == strZh_CN)
+                if (enumLanuage.zh_CN.ToString() == strLanguage)
                 {
                     SetCurLanguage(enumLanuage.zh_CN);
                 }
-                else if (enumLanuage.zh_TC.ToString() == strZh_CN)
+                else if (enumLanuage.zh_TC.ToString() == strLanguage)
                 {
                     SetCurLanguage(enumLanuage.zh_TC);
                 }
-                else if (enumLanuage.en_US.ToString() == strZh_CN)
+                else if (enumLanuage.en_US.ToString() == strLanguage)
                 {
                     SetCurLanguage(enumLanuage.en_US);
                 }
@@ -210,12 +210,12 @@ namespace Inspect_Model
 		}
 
         //获取编号中的末尾数字，用于列表控件自动获取编号中的最大值，并进行编号自动+1
-        static public int GetLastNum(string str123)
+        static public int GetLastNum(string str)
         {
             int j = -1;//记录当前最后数字第一次出现的起始位置
-            for (int i = str123.Length - 1; i >= 0; i--)
+            for (int i = str.Length - 1; i >= 0; i--)
             {
-                bool isNumber = Char.IsNumber(str123[i]);
+                bool isNumber = Char.IsNumber(str[i]);
                 if (!isNumber)
                 {
                     break;
@@ -229,7 +229,7 @@ namespace Inspect_Model
             {
                 return j;
             }
-            string sLastNum = str123.Substring(j);
+            string sLastNum = str.Substring(j);
             if (sLastNum.Length <= 0)
                 return 0;
             int nValue = CPubData.ToInt(sLastNum);

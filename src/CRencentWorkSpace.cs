@@ -27,7 +27,6 @@ namespace Inspect_Model
             this.sShowPath          = fullPath.Substring(0, fullPath.LastIndexOf('\\'));
             this.sProName           = fullPath.Substring(fullPath.LastIndexOf('\\') + 1, len - fullPath.LastIndexOf('\\') - 1);
 
-            len                     = fullPath.Length;
             this.sProFolderName     = sShowPath.Substring(sShowPath.LastIndexOf('\\') + 1);
             this.sFullPath          = fullPath;
 

@@ -227,7 +227,7 @@ namespace Inspect_Model
         /// </summary>
         public bool SortToolStrip()
         {
-            tList = tList.OrderBy<CToolStripBase, int>(p => p.Loc.Y).ThenBy(p => p.Loc.X).ToList();
+            tList = tList.OrderBy(p => p.Loc.Y).ThenBy(p => p.Loc.X).ToList();
             return true;
         }
 

@@ -222,14 +222,14 @@ namespace Inspect_Model
             {
                 if(level==enumUserLevel.SuperManger)
                 {
-                    if ((enumUserLevel.Manager == users[i].eUserLevel) || ((int)users[i].eUserLevel == (int)(enumUserLevel.NormalUser)))
+                    if ((enumUserLevel.Manager == users[i].eUserLevel) || (users[i].eUserLevel == enumUserLevel.NormalUser))
                     {
                         cUsers.Add(users[i]);
                     }
                 }
                 else if(level == enumUserLevel.Manager)
                 {
-                    if ((int)users[i].eUserLevel == (int)(enumUserLevel.NormalUser))
+                    if (users[i].eUserLevel == enumUserLevel.NormalUser)
                     {
                         cUsers.Add(users[i]);
                     }

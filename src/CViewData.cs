@@ -27,12 +27,12 @@ namespace Inspect_Model
         /// The camera and element list are stored by reference, so later changes by the caller show
         /// up in this view.
         /// </summary>
-        public CViewData(string sViewName, string sPcsName, CCamera cCamera, List<string> leleList, bool bVisAxis)
+        public CViewData(string sViewName, string sPcsName, CCamera cCamera, List<string> eleList, bool bVisAxis)
         {
             this.sViewName = sViewName;
             this.sPcsName = sPcsName;
             this.cCamera = cCamera;
-            sEleNameList = leleList;
+            sEleNameList = eleList;
             bVisibleAxis = bVisAxis;
         }
         /// <summary>

@@ -93,21 +93,21 @@ namespace Inspect_Model
 				return false;
 			}
 			string sProFile = ProFolPath + "\\" + sProFolName;
-			string sConfigFile = sProFile + "\\" + ProName + "_Project.pro";
+			string sConfigFile = sProFile + "\\" + ProName + ProPostfix;
 			if (File.Exists(sConfigFile))
 			{
 				File.Delete(sConfigFile);
 			}
 			BinaryFormatter _BinaryFormatter = new BinaryFormatter();
 			Stream iStream = null;
-			CWorkSpaceData.WritePrivateProfileString("Version", "AppVersion", "V1", sConfigFile);
-			CWorkSpaceData.WritePrivateProfileString("Version", "VersionNumber", 201902.ToString(), sConfigFile);
-			CWorkSpaceData.WritePrivateProfileString("Environment", "Language", CPubData.LanguageInterface.CurrentLanguage, sConfigFile);
-			CWorkSpaceData.WritePrivateProfileString("Environment", "Unit", CPubData.Unit.ToString(), sConfigFile);
+			WritePrivateProfileString("Version", "AppVersion", "V1", sConfigFile);
+			WritePrivateProfileString("Version", "VersionNumber", ((int)enumWorkSpaceData_Ver.versionNum_201902).ToString(), sConfigFile);
+			WritePrivateProfileString("Environment", "Language", CPubData.LanguageInterface.CurrentLanguage, sConfigFile);
+			WritePrivateProfileString("Environment", UnitPost, CPubData.Unit.ToString(), sConfigFile);
 			if (cProData != null)
 			{
-				CWorkSpaceData.WritePrivateProfileString("Environment", "ProStr", ProName + "_ProStr.str", sConfigFile);
-				using (iStream = File.Open(sProFile + "\\" + ProName + "_ProStr.str", FileMode.Create))
+				WritePrivateProfileString("Environment", ProStrPost, ProName + ProStrPostfix, sConfigFile);
+				using (iStream = File.Open(sProFile + "\\" + ProName + ProStrPostfix, FileMode.Create))
 				{
 					_BinaryFormatter.Serialize(iStream, cProData);
 					iStream.Flush();
@@ -117,8 +117,8 @@ namespace Inspect_Model
 			}
 			if (cProGroupList.Count > 0)
 			{
-				CWorkSpaceData.WritePrivateProfileString("FilePath", "Program", ProName + "_Program.prg", sConfigFile);
-				using (iStream = File.Open(sProFile + "\\Data\\" + ProName + "_Program.prg", FileMode.Create))
+				WritePrivateProfileString("FilePath", PrgPost, ProName + PrgPostfix, sConfigFile);
+				using (iStream = File.Open(sProFile + "\\Data\\" + ProName + PrgPostfix, FileMode.Create))
 				{
 					_BinaryFormatter.Serialize(iStream, cProGroupList);
 					iStream.Flush();
@@ -128,25 +128,25 @@ namespace Inspect_Model
 				}
 				iStream = null;
 			}
-			CWorkSpaceData.WritePrivateProfileString("FilePath", "CadData", ProName + "_CadData.cadData", sConfigFile);
-			using (iStream = File.Open(sProFile + "\\Data\\" + ProName + "_CadData.cadData", FileMode.Create))
+			WritePrivateProfileString("FilePath", CadDataPost, ProName + CadDataPostfix, sConfigFile);
+			using (iStream = File.Open(sProFile + "\\Data\\" + ProName + CadDataPostfix, FileMode.Create))
 			{
 				_BinaryFormatter.Serialize(iStream, cCadData);
 				iStream.Flush();
 				iStream.Close();
 			}
 			iStream = null;
-			CWorkSpaceData.WritePrivateProfileString("FilePath", "Pcs", ProName + "_PcsManage.pcs", sConfigFile);
-			using (iStream = File.Open(sProFile + "\\Data\\" + ProName + "_PcsManage.pcs", FileMode.Create))
+			WritePrivateProfileString("FilePath", PcsPost, ProName + PcsPostfix, sConfigFile);
+			using (iStream = File.Open(sProFile + "\\Data\\" + ProName + PcsPostfix, FileMode.Create))
 			{
 				_BinaryFormatter.Serialize(iStream, cPcsManageData);
 				iStream.Flush();
 				iStream.Close();
 			}
 			iStream = null;
-			if (File.Exists(sProFile + "\\" + ProName + "_Picture.bmp"))
+			if (File.Exists(sProFile + "\\" + ProName + PicPostfix))
 			{
-				CWorkSpaceData.WritePrivateProfileString("FilePath", "Picture", ProName + "_Picture.bmp", sConfigFile);
+				WritePrivateProfileString("FilePath", PicPost, ProName + PicPostfix, sConfigFile);
 			}
 			else
 			{
@@ -154,17 +154,17 @@ namespace Inspect_Model
 			}
 			if (bSaveCAD)
 			{
-				if (File.Exists(sProFile + "\\Data\\" + ProName + "_CadData.cadData"))
+				if (File.Exists(sProFile + "\\Data\\" + ProName + CadDataPostfix))
 				{
 					if (!bEnvirSaveCAD)
 					{
-						CWorkSpaceData.WritePrivateProfileString("FilePath", "SaveCAD", "false", sConfigFile);
-						CWorkSpaceData.WritePrivateProfileString("FilePath", "CADModel", sCADFileName, sConfigFile);
+						WritePrivateProfileString("FilePath", "SaveCAD", "false", sConfigFile);
+						WritePrivateProfileString("FilePath", CADPost, sCADFileName, sConfigFile);
 					}
 					else
 					{
-						CWorkSpaceData.WritePrivateProfileString("FilePath", "SaveCAD", "true", sConfigFile);
-						CWorkSpaceData.WritePrivateProfileString("FilePath", "CADModel", ProName + "_CAD.sat", sConfigFile);
+						WritePrivateProfileString("FilePath", "SaveCAD", "true", sConfigFile);
+						WritePrivateProfileString("FilePath", CADPost, ProName + CADPostfix, sConfigFile);
 					}
 				}
 				else
@@ -183,7 +183,7 @@ namespace Inspect_Model
 				return false;
 			}
 			string sFolPath = sProFolPath + "\\" + sFilterName;
-			string sFilePath = sFolPath + "\\Pcs_PcsManage.pcs";
+			string sFilePath = sFolPath + "\\" + PcsPost + PcsPostfix;
 			if ("" != sFolPath && File.Exists(sFolPath))
 			{
 				File.Delete(sFolPath);
@@ -208,7 +208,7 @@ namespace Inspect_Model
 			Stream iStream = null;
 			StringBuilder sb = new StringBuilder(500);
 
-			int count = CWorkSpaceData.GetPrivateProfileString("Environment", "Language", "", sb, 500, ProFilePath);
+			int count = GetPrivateProfileString("Environment", "Language", "", sb, 500, ProFilePath);
 			if (0 < count && CPubData.LanguageInterface.CurrentLanguage != sb.ToString())
 			{
 				sInfo = "工作区语言不合适，请切换语言后打开";
@@ -216,14 +216,14 @@ namespace Inspect_Model
 				return false;
 			}
 			sb = new StringBuilder(500);
-			count = CWorkSpaceData.GetPrivateProfileString("Environment", "Unit", enumUnit.mm.ToString(), sb, 500, ProFilePath);
+			count = GetPrivateProfileString("Environment", UnitPost, enumUnit.mm.ToString(), sb, 500, ProFilePath);
 			if (0 < count)
 			{
 				CPubData.Unit = (enumUnit)Enum.Parse(typeof(enumUnit), sb.ToString());
 			}
 
 			sb = new StringBuilder(500);
-			count = CWorkSpaceData.GetPrivateProfileString("Environment", "ProStr", "", sb, 500, ProFilePath);
+			count = GetPrivateProfileString("Environment", ProStrPost, "", sb, 500, ProFilePath);
 			if (0 < count)
 			{
 				using (iStream = File.Open(filePath + "\\" + sb, FileMode.Open))
@@ -235,7 +235,7 @@ namespace Inspect_Model
 			}
 
 			sb = new StringBuilder(500);
-			count = CWorkSpaceData.GetPrivateProfileString("FilePath", "Program", "", sb, 500, ProFilePath);
+			count = GetPrivateProfileString("FilePath", PrgPost, "", sb, 500, ProFilePath);
 			if (0 < count)
 			{
 				using (iStream = File.Open(filePath + "\\Data\\" + sb, FileMode.Open))
@@ -248,7 +248,7 @@ namespace Inspect_Model
 			}
 
 			sb = new StringBuilder(500);
-			count = CWorkSpaceData.GetPrivateProfileString("FilePath", "CadData", "", sb, 500, ProFilePath);
+			count = GetPrivateProfileString("FilePath", CadDataPost, "", sb, 500, ProFilePath);
 			if (0 < count)
 			{
 				try
@@ -266,7 +266,7 @@ namespace Inspect_Model
 				}
 			}
 			sb = new StringBuilder(500);
-			count = CWorkSpaceData.GetPrivateProfileString("FilePath", "Pcs", "", sb, 500, ProFilePath);
+			count = GetPrivateProfileString("FilePath", PcsPost, "", sb, 500, ProFilePath);
 			if (0 < count)
 			{
 				try
@@ -286,14 +286,14 @@ namespace Inspect_Model
 
 			sb = new StringBuilder(500);
 			string sFlag = "";
-			count = CWorkSpaceData.GetPrivateProfileString("FilePath", "SaveCAD", "", sb, 500, ProFilePath);
+			count = GetPrivateProfileString("FilePath", "SaveCAD", "", sb, 500, ProFilePath);
 
 			if (0 < count)
 			{
 				sFlag = sb.ToString();
 			}
 
-			count = CWorkSpaceData.GetPrivateProfileString("FilePath", "CADModel", "", sb, 500, ProFilePath);
+			count = GetPrivateProfileString("FilePath", CADPost, "", sb, 500, ProFilePath);
 			if (0 < count)
 			{
 				if ("false" == sFlag)
@@ -308,7 +308,7 @@ namespace Inspect_Model
 
 			sb = new StringBuilder(500);
 			//新增报告文件
-			count = CWorkSpaceData.GetPrivateProfileString("FilePath", "Report", "", sb, 500, ProFilePath);
+			count = GetPrivateProfileString("FilePath", ReportPost, "", sb, 500, ProFilePath);
 			if (0 < count)
 			{
 				ReportFileName = filePath + "\\Data\\" + sb;
@@ -325,11 +325,10 @@ namespace Inspect_Model
 			BinaryFormatter _BinaryFormatter = new BinaryFormatter();
 			_BinaryFormatter.Binder = new CDataBinder();
 			StringBuilder sbVersionNumber = new StringBuilder(500);
-			sbVersionNumber = new StringBuilder(500);
-			string sFlePath01 = sProFilePath + "\\" + sFilterName;
+			string sFolPath = sProFilePath + "\\" + sFilterName;
 			try
 			{
-				sFilePath = sFlePath01 + "\\" + "Pcs" + sbVersionNumber + "_PcsManage.pcs";
+				sFilePath = sFolPath + "\\" + PcsPost + sbVersionNumber + PcsPostfix;
 				if (!File.Exists(sFilePath))
 				{
 					if (null == cPcsManageData)
@@ -363,27 +362,23 @@ namespace Inspect_Model
 			}
 
 			string sProFile = ProFolPath + "\\" + sProFolName;
-			string sConfigFile = sProFile + "\\" + ProName + "_Project.pro";
+			string sConfigFile = sProFile + "\\" + ProName + ProPostfix;
 			if (File.Exists(sConfigFile))
 			{
-				BinaryFormatter _BinaryFormatter = new BinaryFormatter();
-				Stream iStream = null;
 				StringBuilder sbAppVersion = new StringBuilder(500);
-				int count = CWorkSpaceData.GetPrivateProfileString("Version", "AppVersion", "", sbAppVersion, 500, sConfigFile);
+				int count = GetPrivateProfileString("Version", "AppVersion", "", sbAppVersion, 500, sConfigFile);
 				if (0 > count)
 				{
 					return false;
 				}
-				string sPro = sbAppVersion.ToString();
-
 				StringBuilder sbVersionNumber = new StringBuilder(500);
-				count = CWorkSpaceData.GetPrivateProfileString("Version", "VersionNumber", "", sbVersionNumber, 500, sConfigFile);
+				count = GetPrivateProfileString("Version", "VersionNumber", "", sbVersionNumber, 500, sConfigFile);
 				if (0 > count)
 				{
 					return false;
 				}
 				int iVersionNumber = CPubData.ToInt(sbVersionNumber.ToString());
-				if (iVersionNumber == 201902)
+				if (iVersionNumber == (int)enumWorkSpaceData_Ver.versionNum_201902)
 				{
 					return this.OpenWorkSpaceVersionNum201902(sProFile, sConfigFile, ProName, ref sCADFileName, ref ReportFileName, ref sInfo);
 				}

@@ -67,15 +67,15 @@ namespace Inspect_Model
 
             // Valid keys are paging and arrow keys or codes 64 to Z, each with Ctrl or Alt held,
             // and F1 to F24 with or without modifiers.
-            if ((IsAltCtrl && ((int)e.KeyCode >= (int)Keys.PageUp && (int)e.KeyCode <= (int)Keys.Down)) ||
-                (IsAltCtrl && ((int)e.KeyCode >= 64 && (int)e.KeyCode <= (int)Keys.Z)) ||
-                ((int)e.KeyCode >= (int)Keys.F1 && (int)e.KeyCode <= (int)Keys.F24))
+            if ((IsAltCtrl && (e.KeyCode >= Keys.PageUp && e.KeyCode <= Keys.Down)) ||
+                (IsAltCtrl && ((int)e.KeyCode >= 64 && e.KeyCode <= Keys.Z)) ||
+                (e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F24))
             {
                 cHKKeys.Add(e.KeyCode);
                 disValue.Append(e.KeyCode);
             }
             //组合键状态下，是否输入了数字
-            else if (IsCombKeys && ((int)e.KeyCode >= (int)Keys.D0 && (int)e.KeyCode <= (int)Keys.D9))
+            else if (IsCombKeys && (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9))
             {
                 cHKKeys.Add(e.KeyCode);
                 // Substring drops the leading "D", so D5 is shown as "5".
