@@ -48,10 +48,10 @@ namespace Inspect_Model
         #region Xml序列化
         protected COutputBasicStyle(SerializationInfo info, StreamingContext context)
         {
-            object obj_sg_verNum_Raw = info.GetValue("enumOutputBasicStyle_Ver", typeof(enumOutputBasicStyle_Ver));
-            if (obj_sg_verNum_Raw != null)
+            object objVer = info.GetValue("enumOutputBasicStyle_Ver", typeof(enumOutputBasicStyle_Ver));
+            if (objVer != null)
             {
-                switch ((enumOutputBasicStyle_Ver)obj_sg_verNum_Raw)
+                switch ((enumOutputBasicStyle_Ver)objVer)
                 {
                     case enumOutputBasicStyle_Ver.versionNum_201902:
                         ePubSpanData_Mode = (enumSpanData_Mode)info.GetValue("ePubSpanData_Mode", typeof(enumSpanData_Mode));                       
@@ -188,10 +188,10 @@ namespace Inspect_Model
         #endregion XML序列
         protected COutputStyle(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            object obj_sg_verNum_Raw = info.GetValue("enumOutputStyle_Ver", typeof(enumOutputStyle_Ver));
-            if (obj_sg_verNum_Raw != null)
+            object objVer = info.GetValue("enumOutputStyle_Ver", typeof(enumOutputStyle_Ver));
+            if (objVer != null)
             {
-                switch ((enumOutputStyle_Ver)obj_sg_verNum_Raw)
+                switch ((enumOutputStyle_Ver)objVer)
                 {
                     case enumOutputStyle_Ver.versionNum_202612:
                         eMeaPnts = (List<enumMeaColType>)info.GetValue("eMeaPnts", typeof(List<enumMeaColType>));
@@ -240,10 +240,10 @@ namespace Inspect_Model
         #endregion XML序列
         protected COtherStyle(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            object obj_sg_verNum_Raw = info.GetValue("enumOtherStyle_Ver", typeof(enumOtherStyle_Ver));
-            if (obj_sg_verNum_Raw != null)
+            object objVer = info.GetValue("enumOtherStyle_Ver", typeof(enumOtherStyle_Ver));
+            if (objVer != null)
             {
-                switch ((enumOtherStyle_Ver)obj_sg_verNum_Raw)
+                switch ((enumOtherStyle_Ver)objVer)
                 {
                     case enumOtherStyle_Ver.versionNum_201902:
                         
@@ -296,10 +296,10 @@ namespace Inspect_Model
         #endregion XML序列
         protected COutputCutPictureStyle(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            object obj_sg_verNum_Raw = info.GetValue("enumOutputCutPictureStyle_Ver", typeof(enumOutputCutPictureStyle_Ver));
-            if (obj_sg_verNum_Raw != null)
+            object objVer = info.GetValue("enumOutputCutPictureStyle_Ver", typeof(enumOutputCutPictureStyle_Ver));
+            if (objVer != null)
             {
-                switch ((enumOutputCutPictureStyle_Ver)obj_sg_verNum_Raw)
+                switch ((enumOutputCutPictureStyle_Ver)objVer)
                 {
                     case enumOutputCutPictureStyle_Ver.versionNum_201902:
                         eSAlignment = (StringAlignment)info.GetValue("eSAlignment", typeof(StringAlignment));
@@ -360,10 +360,10 @@ namespace Inspect_Model
         #endregion XML序列
         protected COutputTipInfomationStyle(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            object obj_sg_verNum_Raw = info.GetValue("enumOutputTipInfomationStyle_Ver", typeof(enumOutputTipInfomationStyle_Ver));
-            if (obj_sg_verNum_Raw != null)
+            object objVer = info.GetValue("enumOutputTipInfomationStyle_Ver", typeof(enumOutputTipInfomationStyle_Ver));
+            if (objVer != null)
             {
-                switch ((enumOutputTipInfomationStyle_Ver)obj_sg_verNum_Raw)
+                switch ((enumOutputTipInfomationStyle_Ver)objVer)
                 {
                     case enumOutputTipInfomationStyle_Ver.versionNum_202612:
                         LineNum = (Int32)info.GetValue("LineNum", typeof(Int32));
@@ -442,10 +442,10 @@ namespace Inspect_Model
         #region Xml序列化
         protected CTableTextBaseStyle(SerializationInfo info, StreamingContext context)
         {
-            object obj_sg_verNum_Raw = info.GetValue("enumTableTextBaseStyle_Ver", typeof(enumTableTextBaseStyle_Ver));
-            if (obj_sg_verNum_Raw != null)
+            object objVer = info.GetValue("enumTableTextBaseStyle_Ver", typeof(enumTableTextBaseStyle_Ver));
+            if (objVer != null)
             {
-                switch ((enumTableTextBaseStyle_Ver)obj_sg_verNum_Raw)
+                switch ((enumTableTextBaseStyle_Ver)objVer)
                 {
                     case enumTableTextBaseStyle_Ver.versionNum_201902:
                         BackColor = (Int32)info.GetValue("BackColor", typeof(Int32));
@@ -526,10 +526,10 @@ namespace Inspect_Model
         #region Xml序列化
         protected COutTitStyle(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            object obj_sg_verNum_Raw = info.GetValue("enumOutTitStyle_Ver", typeof(enumOutTitStyle_Ver));
-            if (obj_sg_verNum_Raw != null)
+            object objVer = info.GetValue("enumOutTitStyle_Ver", typeof(enumOutTitStyle_Ver));
+            if (objVer != null)
             {
-                switch ((enumOutTitStyle_Ver)obj_sg_verNum_Raw)
+                switch ((enumOutTitStyle_Ver)objVer)
                 {
                     case enumOutTitStyle_Ver.versionNum_201902:
                         RectBorCol = (Int32)info.GetValue("RectBorCol", typeof(Int32));

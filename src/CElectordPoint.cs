@@ -219,7 +219,7 @@ namespace Inspect_Model
 
             if (value != null && value is enumElectordPoint_Ver)
             {
-                enumElectordPoint_Ver ver = (enumElectordPoint_Ver)(object)value;
+                enumElectordPoint_Ver ver = (enumElectordPoint_Ver)value;
                 switch (ver)
                 {
                     case enumElectordPoint_Ver.versionNum_202612:

@@ -591,7 +591,7 @@ namespace Inspect_Model
 		/// Torus (type 9). The direction is normalized. The major diameter goes into length and the
 		/// auxiliary diameter into width.
 		/// </summary>
-		public bool SetToursData(string name, double dx, double dy, double dz, double di, double dj, double dk, double dAuxiliaryVectorI, double dAuxiliaryVectotJ, double dAuxiliaryVectorK, double dMajorDiameter, double dAuxiliaryDiameter, bool bIsNor)
+		public bool SetToursData(string name, double dx, double dy, double dz, double di, double dj, double dk, double dAuxiliaryVectorI, double dAuxiliaryVectorJ, double dAuxiliaryVectorK, double dMajorDiameter, double dAuxiliaryDiameter, bool bIsNor)
 		{
 			sName = name;
 			nType = 9;
@@ -612,7 +612,7 @@ namespace Inspect_Model
 				cNorVec.J = cVec.J;
 				cNorVec.K = cVec.K;
 				cNorAuxVec.I = dAuxiliaryVectorI;
-				cNorAuxVec.J = dAuxiliaryVectotJ;
+				cNorAuxVec.J = dAuxiliaryVectorJ;
 				cNorAuxVec.K = dAuxiliaryVectorK;
 				dNorLength = dMajorDiameter;
 				dNorWidth = dAuxiliaryDiameter;
@@ -625,7 +625,7 @@ namespace Inspect_Model
 			cActVec.J = cVec.J;
 			cActVec.K = cVec.K;
 			cActAuxVec.I = dAuxiliaryVectorI;
-			cActAuxVec.J = dAuxiliaryVectotJ;
+			cActAuxVec.J = dAuxiliaryVectorJ;
 			cActAuxVec.K = dAuxiliaryVectorK;
 			dActLength = dMajorDiameter;
 			dActWidth = dAuxiliaryDiameter;
@@ -761,13 +761,9 @@ namespace Inspect_Model
 			{
 				return;
 			}
-			enumCGeoDataCell_Ver enumCGeoDataCell_Ver;
-			object obj;
-			if ((obj = value) is enumCGeoDataCell_Ver)
+			if (value is enumCGeoDataCell_Ver eVer)
 			{
-				enumCGeoDataCell_Ver = (enumCGeoDataCell_Ver)obj;
-				int num = (int)enumCGeoDataCell_Ver;
-				if (num == 201902)
+				if (eVer == enumCGeoDataCell_Ver.versionNum_201902)
 				{
 					nType = (int)info.GetValue("nType", typeof(int));
 					sName = (string)info.GetValue("sName", typeof(string));

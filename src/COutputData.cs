@@ -98,14 +98,14 @@ namespace Inspect_Model
 
             // The converted items are built in a separate list before the old ones are cleared, so
             // the loop never reads an item it has already replaced.
-            List<CEleOutputCellData> lsCats = new List<CEleOutputCellData>();
+            List<CEleOutputCellData> lsCells = new List<CEleOutputCellData>();
             for (int i = 0; i < cItemList.Count; i++)
             {
-                lsCats.Add(cItemList[i].Exchange(funit, tunit));
+                lsCells.Add(cItemList[i].Exchange(funit, tunit));
             }
             //检测分项重新赋值
             cItemList.Clear();
-            cItemList.AddRange(lsCats);
+            cItemList.AddRange(lsCells);
             //测量采点重新赋值
             cMeaPnts = cMeaPnts.Exchange(funit, tunit);
 

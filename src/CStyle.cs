@@ -112,7 +112,7 @@ namespace Inspect_Model
 
             if (value != null && value is enumOutDataTextStyle_Ver)
             {
-                enumOutDataTextStyle_Ver ver = (enumOutDataTextStyle_Ver)(object)value;
+                enumOutDataTextStyle_Ver ver = (enumOutDataTextStyle_Ver)value;
                 switch (ver)
                 {
                     case enumOutDataTextStyle_Ver.versionNum_201902:
@@ -211,7 +211,7 @@ namespace Inspect_Model
             object value = info.GetValue("enumInfoStyle_Ver", typeof(enumInfoStyle_Ver));
             if (value != null && value is enumInfoStyle_Ver)
             {
-                enumInfoStyle_Ver ver = (enumInfoStyle_Ver)(object)value;
+                enumInfoStyle_Ver ver = (enumInfoStyle_Ver)value;
                 switch (ver)
                 {
                     case enumInfoStyle_Ver.versionNum_201902:
@@ -338,7 +338,7 @@ namespace Inspect_Model
 
             if (value != null && value is enumFormAppearData_Ver)
             {
-                enumFormAppearData_Ver ver = (enumFormAppearData_Ver)(object)value;
+                enumFormAppearData_Ver ver = (enumFormAppearData_Ver)value;
                 switch (ver)
                 {
                     case enumFormAppearData_Ver.versionNum_201902:

@@ -881,12 +881,12 @@ namespace Inspect_Model
             return 0;
         }
 
-        public string ReadIniFile(string sSectionName, string sKey, string sDefaultVaule)
+        public string ReadIniFile(string sSectionName, string sKey, string sDefaultValue)
         {
             // Values longer than 499 characters are truncated by GetPrivateProfileString to fit
-            // this buffer. The returned length is not used.
+            // this buffer.
             StringBuilder temp = new StringBuilder(500);
-            int i = GetPrivateProfileString(sSectionName, sKey, sDefaultVaule, temp, 500, sFileFullPath);
+            GetPrivateProfileString(sSectionName, sKey, sDefaultValue, temp, 500, sFileFullPath);
             return temp.ToString();
         }
     }

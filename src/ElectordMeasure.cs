@@ -176,10 +176,10 @@ namespace Inspect_Model
         #region Xml序列化
         protected ElectordMeasure(SerializationInfo info, StreamingContext context)
         {
-            object obj_sg_verNum_Raw = info.GetValue("enumElectordMeasure_Ver", typeof(enumElectordMeasure_Ver));
-            if (obj_sg_verNum_Raw != null)
+            object objVer = info.GetValue("enumElectordMeasure_Ver", typeof(enumElectordMeasure_Ver));
+            if (objVer != null)
             {
-                switch ((enumElectordMeasure_Ver)obj_sg_verNum_Raw)
+                switch ((enumElectordMeasure_Ver)objVer)
                 {
                     case enumElectordMeasure_Ver.versionNum_201902:
                         sWorkpieceName = (string)info.GetValue("sWorkpieceName", typeof(string));
