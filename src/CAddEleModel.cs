@@ -8,7 +8,7 @@ namespace Inspect_Model
     {
         public CEC_EnvSlot() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Slot.ToString(), Inspect_Model.enumEleContructType.ManualTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Slot.ToString(), enumEleContructType.ManualTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -24,7 +24,7 @@ namespace Inspect_Model
     {
         public CEC_EnvCurve() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Curve.ToString(), Inspect_Model.enumEleContructType.ManualTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Curve.ToString(), enumEleContructType.ManualTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -38,7 +38,7 @@ namespace Inspect_Model
     {
         public CEC_EnvPlane() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Plane.ToString(), Inspect_Model.enumEleContructType.ManualTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Plane.ToString(), enumEleContructType.ManualTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
         public override void CopyTo(CEC_EnvDataBase dataBase)
@@ -51,7 +51,7 @@ namespace Inspect_Model
     {
         public CEC_EnvCylinder() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Cylinder.ToString(), Inspect_Model.enumEleContructType.ManualTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Cylinder.ToString(), enumEleContructType.ManualTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -65,7 +65,7 @@ namespace Inspect_Model
     {
         public CEC_EnvCone() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Cone.ToString(), Inspect_Model.enumEleContructType.ManualTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Cone.ToString(), enumEleContructType.ManualTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -79,7 +79,7 @@ namespace Inspect_Model
     {
         public CEC_EnvSphere() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Sphere.ToString(), Inspect_Model.enumEleContructType.ManualTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Sphere.ToString(), enumEleContructType.ManualTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -93,7 +93,7 @@ namespace Inspect_Model
     {
         public CEC_EnvTorus() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Torus.ToString(), Inspect_Model.enumEleContructType.ManualTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Torus.ToString(), enumEleContructType.ManualTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -107,7 +107,7 @@ namespace Inspect_Model
     {
         public CEC_EnvSurface() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Surface.ToString(), Inspect_Model.enumEleContructType.ManualTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Surface.ToString(), enumEleContructType.ManualTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -121,7 +121,7 @@ namespace Inspect_Model
     {
         public CEC_EnvAngle() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Angle.ToString(), Inspect_Model.enumEleContructType.Cons.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Angle.ToString(), enumEleContructType.Cons.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -135,7 +135,7 @@ namespace Inspect_Model
     {
         public CEC_EnvDis() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.Distance.ToString(), Inspect_Model.enumEleContructType.Cons.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.Distance.ToString(), enumEleContructType.Cons.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -152,7 +152,7 @@ namespace Inspect_Model
 
         public CEC_EnvEdgePoint() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.EdgePoint.ToString(), Inspect_Model.enumEleContructType.AutoTouch.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.EdgePoint.ToString(), enumEleContructType.AutoTouch.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -207,7 +207,7 @@ namespace Inspect_Model
 
         public CEC_EnvPCS() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.PcsEle.ToString(), Inspect_Model.enumEleContructType.Cons.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.PcsEle.ToString(), enumEleContructType.Cons.ToString());
             cElementData.cEcData = cEC_Ele;
         }
 
@@ -229,7 +229,7 @@ namespace Inspect_Model
     {
         public CEC_EnvScanGroup() : base()
         {
-            cElementData = CPubData.cEleFactory.CreateElement(Inspect_Model.enumEleType.ScanGroup.ToString(), Inspect_Model.enumEleContructType.Cons.ToString());
+            cElementData = CPubData.cEleFactory.CreateElement(enumEleType.ScanGroup.ToString(), enumEleContructType.Cons.ToString());
             cElementData.cEcData = cEC_Ele;
         }
         public override void CopyTo(CEC_EnvDataBase dataBase)

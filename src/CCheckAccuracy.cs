@@ -201,20 +201,20 @@ namespace Inspect_Model
             // this object; if the position appears twice, the last match is removed.
             List<double> lIndex = m_dIndexData.ToList();
             List<double> Data = m_dData.ToList();
-            int num=-1;
+            int nIndex=-1;
             for (int i = 0; i < cCorrAmend.rowNum; i++)
             {                                
                 if (dItem == cCorrAmend.m_dIndexData[i])
                 {
-                    num= i; 
+                    nIndex= i; 
                 }
             }
-            if (0 <= num)
+            if (0 <= nIndex)
             {                
                 //重新赋值位置
-                lIndex.RemoveAt(num);
+                lIndex.RemoveAt(nIndex);
                 //重新赋值误差
-                Data.RemoveAt(num);
+                Data.RemoveAt(nIndex);
                 // Removing a row shortens both arrays by one, so later AddData calls have one
                 // fewer slot.
                 rowNum--;

@@ -79,15 +79,15 @@ namespace Inspect_Model
         /// </summary>
         protected CCreateCons(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            Object a = info.GetValue("enumCCreateCons_Ver", typeof(enumCCreateCons_Ver));
-            if (a != null)
+            Object objVer = info.GetValue("enumCCreateCons_Ver", typeof(enumCCreateCons_Ver));
+            if (objVer != null)
             {
-                if (a is enumCCreateCons_Ver)
+                if (objVer is enumCCreateCons_Ver)
                 {
-                    enumCCreateCons_Ver enumTmp = (enumCCreateCons_Ver)a;
-                    switch ((Int32)enumTmp)
+                    enumCCreateCons_Ver enumTmp = (enumCCreateCons_Ver)objVer;
+                    switch (enumTmp)
                     {
-                        case (int)enumCCreateCons_Ver.versionNum_201902:
+                        case enumCCreateCons_Ver.versionNum_201902:
                             {
                                 eConsMode = (enumConsMode)info.GetValue("eConsMode", typeof(enumConsMode));
                                 eUseMode = (enumUseMode)info.GetValue("eUseMode", typeof(enumUseMode));

@@ -21,12 +21,12 @@ namespace Inspect_Model
         /// </summary>
         protected CDefinePathData(SerializationInfo info, StreamingContext context)
         {
-            var dVersionNum = info.GetValue("enumDefinePathData_Ver", typeof(enumDefinePathData_Ver));
-            if (!(dVersionNum is enumDefinePathData_Ver)) return;
+            var objVer = info.GetValue("enumDefinePathData_Ver", typeof(enumDefinePathData_Ver));
+            if (!(objVer is enumDefinePathData_Ver)) return;
 
-            switch ((int)(enumDefinePathData_Ver)dVersionNum)
+            switch ((enumDefinePathData_Ver)objVer)
             {
-                case (int)enumDefinePathData_Ver.versionNum_201902:
+                case enumDefinePathData_Ver.versionNum_201902:
                     bSkipHole = (bool)info.GetValue("bSkipHole", typeof(bool));
                     dBorderOffset = (double)info.GetValue("dBorderOffset", typeof(double));
                     dDensity = (double)info.GetValue("dDensity", typeof(double));

@@ -148,13 +148,9 @@ namespace Inspect_Model
 			{
 				return;
 			}
-			enumCElementGeometryData_Ver enumCElementGeometryData_Ver;
-			object obj;
-			if ((obj = value) is enumCElementGeometryData_Ver)
+			if (value is enumCElementGeometryData_Ver eVer)
 			{
-				enumCElementGeometryData_Ver = (enumCElementGeometryData_Ver)obj;
-				int num = (int)enumCElementGeometryData_Ver;
-				if (num == 201902)
+				if (eVer == enumCElementGeometryData_Ver.versionNum_201902)
 				{
 					X = (double)info.GetValue("X", typeof(double));
 					Y = (double)info.GetValue("Y", typeof(double));

@@ -71,13 +71,9 @@ namespace Inspect_Model
 			{
 				return;
 			}
-			enumCElementGeometryTerminalData_Ver enumCElementGeometryTerminalData_Ver;
-			object obj;
-			if ((obj = value) is enumCElementGeometryTerminalData_Ver)
+			if (value is enumCElementGeometryTerminalData_Ver eVer)
 			{
-				enumCElementGeometryTerminalData_Ver = (enumCElementGeometryTerminalData_Ver)obj;
-				int num = (int)enumCElementGeometryTerminalData_Ver;
-				if (num == 201902)
+				if (eVer == enumCElementGeometryTerminalData_Ver.versionNum_201902)
 				{
 					cFirstTerminalPoint = (CPnt)info.GetValue("cFirstTerminalPoint", typeof(CPnt));
 					cSecondTerminalPoint = (CPnt)info.GetValue("cSecondTerminalPoint", typeof(CPnt));

@@ -21,12 +21,12 @@ namespace Inspect_Model
         /// </summary>
         protected CGraphData(SerializationInfo info, StreamingContext context)
         {
-            var dVersionNum = info.GetValue("enumGraphData_Ver", typeof(enumGraphData_Ver));
-            if (!(dVersionNum is enumGraphData_Ver)) return;
+            var objVer = info.GetValue("enumGraphData_Ver", typeof(enumGraphData_Ver));
+            if (!(objVer is enumGraphData_Ver)) return;
 
-            switch ((int)(enumGraphData_Ver)dVersionNum)
+            switch ((enumGraphData_Ver)objVer)
             {
-                case (int)enumGraphData_Ver.versionNum_201902:
+                case enumGraphData_Ver.versionNum_201902:
                     bChoose = (bool)info.GetValue("bChoose", typeof(bool));
                     bDepth = (bool)info.GetValue("bDepth", typeof(bool));
                     dMaterialThick = (double)info.GetValue("dMaterialThick", typeof(double));

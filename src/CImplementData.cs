@@ -31,14 +31,14 @@ namespace Inspect_Model
         /// </summary>
         protected CImplementData(SerializationInfo info, StreamingContext context)
         {
-            var dVersionNum = info.GetValue("enumImplementData_Ver", typeof(enumImplementData_Ver));
+            var objVer = info.GetValue("enumImplementData_Ver", typeof(enumImplementData_Ver));
             // A tag that cannot be read as this enum makes the constructor keep the defaults and
             // not throw.
-            if (!(dVersionNum is enumImplementData_Ver)) return;
+            if (!(objVer is enumImplementData_Ver)) return;
 
-            switch ((int)(enumImplementData_Ver)dVersionNum)
+            switch ((enumImplementData_Ver)objVer)
             {
-                case (int)enumImplementData_Ver.versionNum_201902:
+                case enumImplementData_Ver.versionNum_201902:
 
                     // Each key is read with the same name and type that GetObjectData writes; a
                     // renamed key or changed type breaks reading of files already saved.
@@ -58,10 +58,6 @@ namespace Inspect_Model
             }
         }
 
-        /// <summary>
-        /// The class does not implement ISerializable, so the formatter calls neither this method
-        /// nor the protected constructor by itself.
-        /// </summary>
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             // The version tag is written first so that reading can pick the matching key set; if

@@ -65,11 +65,11 @@ namespace Inspect_Model
                 if (val is enumMeaSensorData_Ver enumVer)
                 {
 
-                    switch ((int)enumVer)
+                    switch (enumVer)
                     {
-                        case (int)enumMeaSensorData_Ver.versionNum_201902:
+                        case enumMeaSensorData_Ver.versionNum_201902:
                             {
-                                this.sSensorName = (string)info.GetValue("sSensorName", typeof(string)); ;
+                                this.sSensorName = (string)info.GetValue("sSensorName", typeof(string));
                                 this.eSensorType = (enumSensorType)info.GetValue("eSensorType", typeof(enumSensorType));
                                 this.dScanProbePress = (double)info.GetValue("dScanProbePress", typeof(double));
                                 this.dScanSpeed = (double)info.GetValue("dScanSpeed", typeof(double));

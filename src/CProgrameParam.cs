@@ -30,7 +30,7 @@ namespace Inspect_Model
         /// </summary>
         public CCmdSingleData Copy()
         {
-            return new Inspect_Model.CCmdSingleData(msKey, null)
+            return new CCmdSingleData(msKey, null)
             {
                 cells = new List<string>(cells)
             };
@@ -45,12 +45,11 @@ namespace Inspect_Model
 
         protected CCmdSingleData(SerializationInfo info, StreamingContext context)
         {
-            object obj;
             // Every versioned constructor follows this pattern. If the stored version is not a
             // known case, no branch runs, and the fields keep their initializers: empty lists and
             // strings, or null where there is no initializer.
             object objVer = info.GetValue("eCmdSingleData_Ver", typeof(eCmdSingleData_Ver));
-            if (objVer != null && (obj = objVer as eCmdSingleData_Ver?) != null)
+            if (objVer is eCmdSingleData_Ver)
             {
                 switch ((eCmdSingleData_Ver)objVer)
                 {
@@ -159,9 +158,8 @@ namespace Inspect_Model
 
         protected CCmdSingleList(SerializationInfo info, StreamingContext context)
         {
-            object obj;
             object objVer = info.GetValue("eCmdSingleList_Ver", typeof(eCmdSingleList_Ver));
-            if (objVer != null && (obj = objVer as eCmdSingleList_Ver?) != null)
+            if (objVer is eCmdSingleList_Ver)
             {
                 switch ((eCmdSingleList_Ver)objVer)
                 {
@@ -213,9 +211,8 @@ namespace Inspect_Model
         #region"序列化与反序列化"
         protected CCmdData(SerializationInfo info, StreamingContext context)
         {
-            object obj;
             object objVer = info.GetValue("enumCmdData_Ver", typeof(enumCmdData_Ver));
-            if (objVer != null && (obj = objVer as enumCmdData_Ver?) != null)
+            if (objVer is enumCmdData_Ver)
             {
                 switch ((enumCmdData_Ver)objVer)
                 {
@@ -287,9 +284,8 @@ namespace Inspect_Model
         #region"序列化与反序列化"
         protected CProgramCell(SerializationInfo info, StreamingContext context)
         {
-            object obj;
             object objVer = info.GetValue("enumProgramCell_Ver", typeof(enumProgramCell_Ver));
-            if (objVer != null && (obj = objVer as enumProgramCell_Ver?) != null)
+            if (objVer is enumProgramCell_Ver)
             {
                 switch ((enumProgramCell_Ver)objVer)
                 {
@@ -348,9 +344,8 @@ namespace Inspect_Model
         #region"序列化与反序列化"
         protected CProgramItem(SerializationInfo info, StreamingContext context)
         {
-            object obj;
             object objVer = info.GetValue("enumProgramItem_Ver", typeof(enumProgramItem_Ver));
-            if (objVer != null && (obj = objVer as enumProgramItem_Ver?) != null)
+            if (objVer is enumProgramItem_Ver)
             {
                 switch ((enumProgramItem_Ver)objVer)
                 {
@@ -533,9 +528,8 @@ namespace Inspect_Model
         #region SerializeObject
         protected CProgNodeData(SerializationInfo info, StreamingContext context)
         {
-            object obj;
             object objVer = info.GetValue("enumProgNodeData_Ver", typeof(enumProgNodeData_Ver));
-            if (objVer != null && (obj = objVer as enumProgNodeData_Ver?) != null)
+            if (objVer is enumProgNodeData_Ver)
             {
                 switch ((enumProgNodeData_Ver)objVer)
                 {
@@ -700,17 +694,16 @@ namespace Inspect_Model
         /// <summary>
         /// 查找节点
         /// </summary>
-        /// <param name="gName"></param>
-        /// <param name="nodeName"></param>
+        /// <param name="gIndex"></param>
+        /// <param name="nodeIndex"></param>
         /// <returns></returns>
-        public CProgNodeData GetNode(int gName, int nodeName)
+        public CProgNodeData GetNode(int gIndex, int nodeIndex)
         {
             for (int i = 0; i < Count; i++)
             {
-                // Both arguments are positions, not names. A negative node position passes this
-                // check and throws when indexed.
-                if (i == gName && nodeName < this[i].cProgramNodes.Count)
-                    return this[i].cProgramNodes[nodeName];
+                // A negative node position passes this check and throws when indexed.
+                if (i == gIndex && nodeIndex < this[i].cProgramNodes.Count)
+                    return this[i].cProgramNodes[nodeIndex];
             }
             return null;
         }
@@ -878,9 +871,8 @@ namespace Inspect_Model
 
         protected CProGroupList(SerializationInfo info, StreamingContext context)
         {
-            object obj;
             object objVer = info.GetValue("enumProGroupList_Ver", typeof(enumProGroupList_Ver));
-            if (objVer != null && (obj = objVer as enumProGroupList_Ver?) != null)
+            if (objVer is enumProGroupList_Ver)
             {
                 switch ((enumProGroupList_Ver)objVer)
                 {
@@ -1204,9 +1196,8 @@ namespace Inspect_Model
         #region"序列化与反序列化"
         protected CProGroupBase(SerializationInfo info, StreamingContext context)
         {
-            object obj;
             object objVer = info.GetValue("enumProGroupBase_Ver", typeof(enumProGroupBase_Ver));
-            if (objVer != null && (obj = objVer as enumProGroupBase_Ver?) != null)
+            if (objVer is enumProGroupBase_Ver)
             {
                 switch ((enumProGroupBase_Ver)objVer)
                 {

@@ -65,7 +65,7 @@ namespace Inspect_Model
             this.eUsingMode = (enumSaftPlaneUsingMode)mode;
             this.cPnt.X = dx;
             this.cPnt.Y = dy;
-            this.cPnt.Z = dz; ;
+            this.cPnt.Z = dz;
             this.cVec.I = di;
             this.cVec.J = dj;
             this.cVec.K = dk;
@@ -134,9 +134,9 @@ namespace Inspect_Model
                 if (val is enumSaftPlaneData_Ver enumVer)
                 {
 
-                    switch ((int)enumVer)
+                    switch (enumVer)
                     {
-                        case (int)enumSaftPlaneData_Ver.versionNum_201902:
+                        case enumSaftPlaneData_Ver.versionNum_201902:
                             {
                                 this.eUsingMode = (enumSaftPlaneUsingMode)info.GetValue("eUsingMode", typeof(enumSaftPlaneUsingMode));
                                 this.sSaftPlaneName = (string)info.GetValue("sSaftPlaneName", typeof(string));

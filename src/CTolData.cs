@@ -54,7 +54,7 @@ namespace Inspect_Model
         /// </summary>
         public int Evaluate()
         {
-            double dValUp, dValDn, dVal;
+            double dValUp, dValDn;
 
             dValUp = this.dUp;
             dValDn = this.dDn;
@@ -67,8 +67,8 @@ namespace Inspect_Model
             double dTolSum = dValUp - dValDn;
             // Splits the band into nEvaDegree equal steps; e.g. dUp 0.4, dDn -0.4 and nEvaDegree 8
             // give dSec 0.1. A zero nEvaDegree gives an infinite step rather than an exception.
-            dSec = dTolSum / (double)(CPubData.nEvaDegree);
-            dCutVal = dTolSum / 2.0; ;
+            dSec = dTolSum / CPubData.nEvaDegree;
+            dCutVal = dTolSum / 2.0;
             dCenVal = (dValUp + dValDn) / 2.0;
             // A value counts as out of tolerance only when it passes a limit by more than dZero,
             // so readings within dZero of a limit still rate as within.
