@@ -64,15 +64,15 @@ namespace Inspect_Model
         /// <summary>
         /// 数据从指定对象复制而来，包括矩阵也一块
         /// </summary>
-        /// <param name="resoure"></param>
-        public void SetData(CAttachPlaneData resoure)
+        /// <param name="source"></param>
+        public void SetData(CAttachPlaneData source)
         {
-            sPlaneName = resoure.sPlaneName;
-            eMode = resoure.eMode;
-            cActVec.SetData(resoure.cActVec);
-            cNorVec.SetData(resoure.cNorVec);
-            cActPnt.SetData(resoure.cActPnt);
-            cNorPnt.SetData(resoure.cNorPnt);
+            sPlaneName = source.sPlaneName;
+            eMode = source.eMode;
+            cActVec.SetData(source.cActVec);
+            cNorVec.SetData(source.cNorVec);
+            cActPnt.SetData(source.cActPnt);
+            cNorPnt.SetData(source.cNorPnt);
         }
         /// <summary>
         /// 数据使用CNormalGeometory更新,通过数据接口将采点转到当前坐标系下

@@ -51,15 +51,15 @@ namespace Inspect_Model
         }
         protected CCreateGDT(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            Object a = info.GetValue("enumCCreateGDT_Ver", typeof(enumCCreateGDT_Ver));
-            if (a != null)
+            Object objVer = info.GetValue("enumCCreateGDT_Ver", typeof(enumCCreateGDT_Ver));
+            if (objVer != null)
             {
-                if (a is enumCCreateGDT_Ver)
+                if (objVer is enumCCreateGDT_Ver)
                 {
-                    enumCCreateGDT_Ver enumTmp = (enumCCreateGDT_Ver)a;
-                    switch ((Int32)enumTmp)
+                    enumCCreateGDT_Ver enumTmp = (enumCCreateGDT_Ver)objVer;
+                    switch (enumTmp)
                     {
-                        case (Int32)enumCCreateGDT_Ver.versionNum_201902:
+                        case enumCCreateGDT_Ver.versionNum_201902:
                             {
                                 //反序列化对象
                                 eProj =(enumProjection) info.GetValue("eProj", typeof(enumProjection));
@@ -68,7 +68,7 @@ namespace Inspect_Model
                                 this.cTargets = (List<string>)info.GetValue("cTargets", typeof(List<string>));
                                 break;
                             }
-                        case (Int32)enumCCreateGDT_Ver.versionNum_202109:
+                        case enumCCreateGDT_Ver.versionNum_202109:
                             {
                                 //反序列化对象
                                 eProj = (enumProjection)info.GetValue("eProj", typeof(enumProjection));

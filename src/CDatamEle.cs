@@ -41,15 +41,15 @@ namespace Inspect_Model
         {
             // Fields are read only for a known version; an unknown tag keeps both names as empty
             // strings.
-            Object a = info.GetValue("enumDatamEle_Ver", typeof(enumDatamEle_Ver));
-            if (a != null)
+            Object objVer = info.GetValue("enumDatamEle_Ver", typeof(enumDatamEle_Ver));
+            if (objVer != null)
             {
-                if (a is enumDatamEle_Ver)
+                if (objVer is enumDatamEle_Ver)
                 {
-                    enumDatamEle_Ver enumTmp = (enumDatamEle_Ver)a;
-                    switch ((Int32)enumTmp)
+                    enumDatamEle_Ver enumTmp = (enumDatamEle_Ver)objVer;
+                    switch (enumTmp)
                     {
-                        case (Int32)enumDatamEle_Ver.versionNum_201902:
+                        case enumDatamEle_Ver.versionNum_201902:
                             {
                                 this.sDefName = (String)info.GetValue("sDefName", typeof(String));
                                 this.sEleName = (String)info.GetValue("sEleName", typeof(String));

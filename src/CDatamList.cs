@@ -221,15 +221,15 @@ namespace Inspect_Model
         // takes a streaming context.
         protected CDatamList(SerializationInfo info, StreamingContext context)
         {
-            Object a = info.GetValue("enumDatamList_Ver", typeof(enumDatamList_Ver));
-            if (a != null)
+            Object objVer = info.GetValue("enumDatamList_Ver", typeof(enumDatamList_Ver));
+            if (objVer != null)
             {
-                if (a is enumDatamList_Ver)
+                if (objVer is enumDatamList_Ver)
                 {
-                    enumDatamList_Ver enumTmp = (enumDatamList_Ver)a;
-                    switch ((Int32)enumTmp)
+                    enumDatamList_Ver enumTmp = (enumDatamList_Ver)objVer;
+                    switch (enumTmp)
                     {
-                        case (Int32)enumDatamList_Ver.versionNum_201902:
+                        case enumDatamList_Ver.versionNum_201902:
                             {
                                 this.cBases = (List<CDatamEle>)info.GetValue("DatamEles", typeof(List<CDatamEle>));
                                 break;

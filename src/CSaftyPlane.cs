@@ -133,7 +133,7 @@ namespace Inspect_Model
         {
             // Planes are equal when their names match ignoring case; any other object is not equal.
             CSaftyPlane s = obj as CSaftyPlane;
-            if (s != null && sName.ToString().ToUpper() == s.sName.ToString().ToUpper())
+            if (s != null && sName.ToUpper() == s.sName.ToUpper())
             {
                 return true;
             }
@@ -152,8 +152,8 @@ namespace Inspect_Model
                 return false;
             }
             double x = cPnt.X, y = cPnt.Y, z = cPnt.Z;
-            bool rest = GetPlanePnt(ref x, ref y, ref z);
-            if (rest == true)
+            bool bRet = GetPlanePnt(ref x, ref y, ref z);
+            if (bRet == true)
             {
                 cPnt.X = x;
                 cPnt.Y = y;
@@ -186,7 +186,7 @@ namespace Inspect_Model
         public override int GetHashCode()
         {
             // 与判等一致：按不区分大小写的名称
-            return sName.ToString().ToUpper().GetHashCode();
+            return sName.ToUpper().GetHashCode();
         }
         #endregion
 

@@ -16,7 +16,7 @@ namespace Inspect_Model
         /// that keeps Normalize from dividing by a near-zero length; it is saved and restored with
         /// the vector.
         /// </summary>
-        private double dZeor;
+        private double dZero;
 
         /*! \fn CVec()
             \brief Constructor.   
@@ -26,7 +26,7 @@ namespace Inspect_Model
             // The default vector is the unit X direction (1, 0, 0), so a new vector is always
             // valid.
             Init();
-            dZeor = 1e-7;
+            dZero = 1e-7;
         }
         /*! \fn CVec(double di, double dj, double dk, bool bNormlize = true)
             \brief Constructor.   
@@ -38,7 +38,7 @@ namespace Inspect_Model
             J = dj;
             K = dk;
 
-            dZeor = 1e-7;
+            dZero = 1e-7;
             // Normalizing here means (3, 0, 4) is stored as (0.6, 0, 0.8); pass false to keep the
             // raw components, such as a length-carrying offset.
             if (bNormlize)
@@ -291,8 +291,8 @@ namespace Inspect_Model
          */
         public Boolean IsValid()
         {
-            // A vector is valid unless all three components are below dZeor in magnitude.
-            if (((dZeor > Math.Abs(I)) && (dZeor > Math.Abs(J)) && (dZeor > Math.Abs(K))))
+            // A vector is valid unless all three components are below dZero in magnitude.
+            if (((dZero > Math.Abs(I)) && (dZero > Math.Abs(J)) && (dZero > Math.Abs(K))))
             {
                 return false;
             }
@@ -322,7 +322,7 @@ namespace Inspect_Model
         protected CVec(SerializationInfo info, StreamingContext context)
         {
             // A missing or unrecognised version tag leaves the vector with its default values,
-            // including dZeor at 0.
+            // including dZero at 0.
             object objRes = info.GetValue("enumVec_Ver", typeof(enumVec_Ver));
             if (objRes == null)
             {
@@ -340,7 +340,7 @@ namespace Inspect_Model
             {
                 case enumVec_Ver.versionNum_201902:
                     {
-                        dZeor = (double)info.GetValue("dZeor", typeof(double));
+                        dZero = (double)info.GetValue("dZeor", typeof(double));
                         I = (double)info.GetValue("I", typeof(double));
                         J = (double)info.GetValue("J", typeof(double));
                         K = (double)info.GetValue("K", typeof(double));
@@ -354,7 +354,7 @@ namespace Inspect_Model
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             info.AddValue("enumVec_Ver", enumVec_Ver.versionNum_201902);
-            info.AddValue("dZeor", dZeor);
+            info.AddValue("dZeor", dZero);
             info.AddValue("I", I);
             info.AddValue("J", J);
             info.AddValue("K", K);
